@@ -1,0 +1,21 @@
+using System.ComponentModel;
+using System.Windows.Data;
+using MappingTool.ViewModels.CAEXObjectViewModels;
+
+namespace MappingTool.ViewModels.CAEXObjectCollectionViewModels
+{
+    public class ExportInternalElementCollectionViewModel : CAEXObjectCollectionViewModel<ExportInternalElementViewModel>
+    {
+        public ExportInternalElementCollectionViewModel(ICAEXObject parent) : base(parent)
+        {
+            // Exported elements are grouped by the name of their role requirement.
+            var roleRequirement = new PropertyGroupDescription("RoleRequirementName");
+            GroupDescriptions.Add(roleRequirement);
+        }
+
+        public string DisplayName
+        {
+            get { return "Exported InternalElements"; }
+        }
+    }
+}
