@@ -71,7 +71,7 @@ namespace TalviLia.MVVMFramework.ViewModel
 
             if (start < 0 || start >= Items.Count || end < 0 || end >= Items.Count)
             {
-                new IndexOutOfRangeException("Range Indices are out of ItemsRange ");
+                throw new IndexOutOfRangeException("Range Indices are out of ItemsRange ");
             }
 
             // Items are removed by value, so an equal item earlier in the list would be removed

@@ -1,0 +1,10 @@
+namespace TalviLia.MVVMFramework.ViewModel
+{
+    /// <summary>
+    /// A view model with a name to show.
+    /// </summary>
+    public interface IViewModel
+    {
+        string DisplayName { get; }
+    }
+}

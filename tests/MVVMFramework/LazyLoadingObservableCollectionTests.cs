@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Linq;
+using TalviLia.MVVMFramework.ViewModel;
+using Xunit;
+
+namespace AutomationML.Tests.MVVMFramework
+{
+    public class LazyLoadingObservableCollectionTests
+    {
+        private static List<NotifyCollectionChangedEventArgs> Record(LazyLoadingObservableCollection<string> collection)
+        {
+            var events = new List<NotifyCollectionChangedEventArgs>();
+            collection.CollectionChanged += (s, e) => events.Add(e);
+            return events;
+        }
+
+        [Fact]
+        public void AddSilentRaisesNothing()
+        {
+            var collection = new LazyLoadingObservableCollection<string>();
+            var events = Record(collection);
+
+            collection.AddSilent("a");
+
+            Assert.Single(collection);
+            Assert.Empty(events);
+        }
+
+        [Fact]
+        public void AddRangeAddsOnlyNewItemsWithOneNotification()
+        {
+            var collection = new LazyLoadingObservableCollection<string> { "a" };
+            var events = Record(collection);
+
+            collection.AddRange(new[] { "a", "b", "c" });
+
+            Assert.Equal(new[] { "a", "b", "c" }, collection);
+            var added = Assert.Single(events);
+            Assert.Equal(NotifyCollectionChangedAction.Add, added.Action);
+            Assert.Equal(new[] { "b", "c" }, added.NewItems.Cast<string>());
+            Assert.Equal(1, added.NewStartingIndex);
+        }
+
+        [Fact]
+        public void RemoveRangeRemovesContiguousRunsWithOneNotificationEach()
+        {
+            var collection = new LazyLoadingObservableCollection<string> { "a", "b", "c", "d", "e" };
+            var events = Record(collection);
+
+            collection.RemoveRange(new List<string> { "e", "a", "b", "x" });
+
+            Assert.Equal(new[] { "c", "d" }, collection);
+            Assert.Equal(2, events.Count);
+            Assert.All(events, e => Assert.Equal(NotifyCollectionChangedAction.Remove, e.Action));
+            Assert.Equal(new[] { "a", "b" }, events[0].OldItems.Cast<string>());
+            Assert.Equal(0, events[0].OldStartingIndex);
+            Assert.Equal(new[] { "e" }, events[1].OldItems.Cast<string>());
+            Assert.Equal(2, events[1].OldStartingIndex);
+        }
+
+        [Fact]
+        public void RemoveRangeOutOfRangeThrowsAndRemovesNothing()
+        {
+            var collection = new LazyLoadingObservableCollection<string> { "a", "b" };
+
+            Assert.Throws<IndexOutOfRangeException>(() => collection.RemoveRange(1, 2, typeof(string)));
+            Assert.Equal(new[] { "a", "b" }, collection);
+        }
+    }
+}
