@@ -210,11 +210,11 @@ public void AddObjToHashList(bool withValidation , CAEXObject obj, Dictionary<st
         }
         if (IDHashList.ContainsKey(obj.ID.Value)) {
           IDAndNameErrorList.Add("[" + (IDAndNameErrorList.Count + 1) + "] " + "[" + humanType + " has double ID]: " + CAEXPath(obj) + " ID=" + (obj.ID.Value) + repair, obj);
-          if (autoRepair) obj.ID.Value = Guid.NewGuid().ToString();
+          if (autoRepair) { obj.ID.Value = Guid.NewGuid().ToString(); IDHashList.Add(obj.ID.Value, obj); }
         } else IDHashList.Add(obj.ID.Value, obj);
       } else {
         IDAndNameErrorList.Add("[" + (IDAndNameErrorList.Count + 1) + "] " + "[" + humanType + " has no ID]: " + CAEXPath(obj) + " ID=" + (repair), obj);
-        if (autoRepair) obj.ID.Value = Guid.NewGuid().ToString();
+        if (autoRepair) { obj.ID.Value = Guid.NewGuid().ToString(); IDHashList.Add(obj.ID.Value, obj); }
       }
     }
   }
@@ -820,6 +820,65 @@ public CAEXBasicObject CreateCAEXWrapper(System.Xml.XmlNode node)
       }
       foreach (SystemUnitFamilyType childSuc in systemClass.SystemUnitClass) {
         IterateSystemUnitClassesForLinks(childSuc, internalElementsList);
+      }
+    }
+
+    /// <summary>
+    /// The AutomationML version, kept in the AutomationMLVersion attribute of an
+    /// AdditionalInformation element of the CAEXFile; null when the file has none.
+    /// </summary>
+    public string GetAutomationMLVersion() {
+      XmlElement versionInformation = (XmlElement)Node.SelectSingleNode("AdditionalInformation[@AutomationMLVersion]");
+      return versionInformation != null ? versionInformation.GetAttribute("AutomationMLVersion") : null;
+    }
+
+    /// <summary>
+    /// Sets the AutomationML version in the AdditionalInformation that holds it, adding one if none does.
+    /// </summary>
+    public void SetAutomationMLVersion(string version) {
+      XmlElement versionInformation = (XmlElement)Node.SelectSingleNode("AdditionalInformation[@AutomationMLVersion]");
+      (versionInformation ?? (XmlElement)New_AdditionalInformation().Node).SetAttribute("AutomationMLVersion", version);
+    }
+
+    // Child elements of a WriterHeader in the order AutomationML writes them; each has the
+    // MetaInformation property of the same name.
+    private static readonly string[] writerHeaderElements = { "WriterName", "WriterID", "WriterVendor", "WriterVendorURL", "WriterVersion",
+      "WriterRelease", "LastWritingDateTime", "WriterProjectTitle", "WriterProjectID" };
+
+    /// <summary>
+    /// The writer data of the file, one entry per AdditionalInformation/WriterHeader. A property
+    /// whose element the header lacks stays null.
+    /// </summary>
+    public IEnumerable<MetaInformation> GetMetaInformation() {
+      List<MetaInformation> metaInformation = new List<MetaInformation>();
+      foreach (XmlNode header in Node.SelectNodes("AdditionalInformation/WriterHeader")) {
+        MetaInformation meta = new MetaInformation();
+        foreach (string element in writerHeaderElements) {
+          XmlNode value = header.SelectSingleNode(element);
+          if (value != null)
+            typeof(MetaInformation).GetProperty(element).SetValue(meta, value.InnerText);
+        }
+        metaInformation.Add(meta);
+      }
+      return metaInformation;
+    }
+
+    /// <summary>
+    /// Writes the writer data as a new AdditionalInformation/WriterHeader, replacing the
+    /// AdditionalInformation that holds a header with the same WriterID, so writing again updates the
+    /// entry. Properties that are null are left out.
+    /// </summary>
+    public void SetMetaInformation(MetaInformation meta) {
+      foreach (XmlNode header in Node.SelectNodes("AdditionalInformation/WriterHeader").Cast<XmlNode>().ToList()) {
+        XmlNode writerID = header.SelectSingleNode("WriterID");
+        if (writerID != null && writerID.InnerText == meta.WriterID)
+          Node.RemoveChild(header.ParentNode);
+      }
+      XmlNode newHeader = New_AdditionalInformation().Node.AppendChild(Node.OwnerDocument.CreateElement("WriterHeader"));
+      foreach (string element in writerHeaderElements) {
+        string value = (string)typeof(MetaInformation).GetProperty(element).GetValue(meta);
+        if (value != null)
+          newHeader.AppendChild(Node.OwnerDocument.CreateElement(element)).InnerText = value;
       }
     }
 

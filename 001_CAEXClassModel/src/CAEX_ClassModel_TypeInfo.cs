@@ -1,5 +1,4 @@
 using Altova.Xml;
-using AltovaXML;
 
 namespace CAEX_ClassModel
 {
