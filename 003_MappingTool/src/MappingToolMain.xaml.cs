@@ -10,7 +10,7 @@ namespace MappingTool {
     using System.Xml;
     using System.ComponentModel;
     using System.Windows.Markup;
-    using Microsoft.Windows.Controls.Ribbon;
+    using System.Windows.Controls.Ribbon;
     using AvalonDock.Layout;
     using AvalonDock.Layout.Serialization;
     using MappingTool.Utilities;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using CAEX_ClassModel;
+using xs = CAEX_ClassModel.xs;
 using System.Xml;
 
 namespace MappingTool.AutomationML.Extensions

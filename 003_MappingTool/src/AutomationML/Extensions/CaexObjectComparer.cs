@@ -1,4 +1,3 @@
-using AMLEngine.Plugin.DataContract;
 using AMLEngineExtensions;
 using CAEX_ClassModel;
 using System;

@@ -5,15 +5,9 @@ using System.ComponentModel;
 using System.IO;
 using System.Xml.Linq;
 using System.Xml.Schema;
-using AMLDocuments;
-using AMLEngine.Collections;
-using AMLEngine.Common;
-using AMLEngine.DataTypes;
-using AMLEngine.Validation;
 using CAEX_ClassModel;
 using AMLEngineExtensions;
 using MappingTool.AutomationML.Extensions;
-using KeyValueData = AMLEngine.DataTypes.KeyValueData;
 
 #endregion
 

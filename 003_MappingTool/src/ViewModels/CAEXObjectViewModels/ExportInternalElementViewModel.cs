@@ -36,7 +36,7 @@ namespace MappingTool.ViewModels.CAEXObjectViewModels
             set
             {
                 this.importState = value;
-                this.OnNotifyPropertyChanged("IsImported");
+                this.OnNotifyPropertyChanged("ImportState");
             }
         }
     }

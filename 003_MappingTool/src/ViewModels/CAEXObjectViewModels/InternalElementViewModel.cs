@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using CAEX_ClassModel;
 using System.IO;
-using AMLEngine.Common;
 
 namespace MappingTool.ViewModels.CAEXObjectViewModels
 {
