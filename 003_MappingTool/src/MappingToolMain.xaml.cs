@@ -112,49 +112,49 @@ namespace MappingTool {
                         }
                     }
                 }
+            }
 
-                if (File.Exists(@".\MappingToolDockLayout.config")) {
-                    XmlLayoutSerializer layoutSerializer = new XmlLayoutSerializer(dockManager);
-                    
-                    // The layout file stores only each pane's ContentId, so the content is rebuilt
-                    // here. These ids must match the ContentId values in the XAML. A pane with an
-                    // unknown id gets no content. Source panes bind to Export and target panes to
-                    // Import, as in the XAML.
-                    layoutSerializer.LayoutSerializationCallback += (sender, eventArg) => {
-                        // Here we create the content for the dock.
-                        if (eventArg.Model.ContentId == "SourceClassList") {
-                            eventArg.Content = new Controls.SystemUnitClassListControl() { DataContext = viewModel.Export };
-                            eventArg.Model.IconSource = new MappingTool.Controls.MarkupExtensions.ImageResolutionExtension("SC.ico", 16).GetResolutionImage();
-                        }
-                        else if (eventArg.Model.ContentId == "SourceRoleClassList") {
-                            eventArg.Content = new Controls.RoleClassListControl() { DataContext = viewModel.Export };
-                            eventArg.Model.IconSource = new MappingTool.Controls.MarkupExtensions.ImageResolutionExtension("RC.ico", 16).GetResolutionImage();
-                        }
-                        else if (eventArg.Model.ContentId == "TargetClassList") {
-                            eventArg.Content = new Controls.SystemUnitClassListControl() { DataContext = viewModel.Import };
-                            eventArg.Model.IconSource = new MappingTool.Controls.MarkupExtensions.ImageResolutionExtension("SC.ico", 16).GetResolutionImage();
-                        }
-                        else if (eventArg.Model.ContentId == "TargetRoleClassList") {
-                            eventArg.Content = new Controls.RoleClassListControl() { DataContext = viewModel.Import };
-                            eventArg.Model.IconSource = new MappingTool.Controls.MarkupExtensions.ImageResolutionExtension("RC.ico", 16).GetResolutionImage();
-                        }
-                        else if (eventArg.Model.ContentId == "InstanceBuilder") {
-                            eventArg.Content = new Controls.InstanceListControl() { DataContext = viewModel.Export };
-                            eventArg.Model.IconSource = new MappingTool.Controls.MarkupExtensions.ImageResolutionExtension("IE.ico", 16).GetResolutionImage();
-                        }
-                        else if (eventArg.Model.ContentId == "ImportSimulator") {
-                            eventArg.Content = new Controls.ImporterControl() { DataContext = viewModel.Import };
-                            eventArg.Model.IconSource = Utils.PackImage("IEE.ico");
-                        }
-                    };
+            if (File.Exists(@".\MappingToolDockLayout.config")) {
+                XmlLayoutSerializer layoutSerializer = new XmlLayoutSerializer(dockManager);
+                
+                // The layout file stores only each pane's ContentId, so the content is rebuilt
+                // here. These ids must match the ContentId values in the XAML. A pane with an
+                // unknown id gets no content. Source panes bind to Export and target panes to
+                // Import, as in the XAML.
+                layoutSerializer.LayoutSerializationCallback += (sender, eventArg) => {
+                    // Here we create the content for the dock.
+                    if (eventArg.Model.ContentId == "SourceClassList") {
+                        eventArg.Content = new Controls.SystemUnitClassListControl() { DataContext = viewModel.Export };
+                        eventArg.Model.IconSource = new MappingTool.Controls.MarkupExtensions.ImageResolutionExtension("SC.ico", 16).GetResolutionImage();
+                    }
+                    else if (eventArg.Model.ContentId == "SourceRoleClassList") {
+                        eventArg.Content = new Controls.RoleClassListControl() { DataContext = viewModel.Export };
+                        eventArg.Model.IconSource = new MappingTool.Controls.MarkupExtensions.ImageResolutionExtension("RC.ico", 16).GetResolutionImage();
+                    }
+                    else if (eventArg.Model.ContentId == "TargetClassList") {
+                        eventArg.Content = new Controls.SystemUnitClassListControl() { DataContext = viewModel.Import };
+                        eventArg.Model.IconSource = new MappingTool.Controls.MarkupExtensions.ImageResolutionExtension("SC.ico", 16).GetResolutionImage();
+                    }
+                    else if (eventArg.Model.ContentId == "TargetRoleClassList") {
+                        eventArg.Content = new Controls.RoleClassListControl() { DataContext = viewModel.Import };
+                        eventArg.Model.IconSource = new MappingTool.Controls.MarkupExtensions.ImageResolutionExtension("RC.ico", 16).GetResolutionImage();
+                    }
+                    else if (eventArg.Model.ContentId == "InstanceBuilder") {
+                        eventArg.Content = new Controls.InstanceListControl() { DataContext = viewModel.Export };
+                        eventArg.Model.IconSource = new MappingTool.Controls.MarkupExtensions.ImageResolutionExtension("IE.ico", 16).GetResolutionImage();
+                    }
+                    else if (eventArg.Model.ContentId == "ImportSimulator") {
+                        eventArg.Content = new Controls.ImporterControl() { DataContext = viewModel.Import };
+                        eventArg.Model.IconSource = Utils.PackImage("IEE.ico");
+                    }
+                };
 
-                    layoutSerializer.Deserialize(@".\MappingToolDockLayout.config");
-                } else {
-                    XmlLayoutSerializer layoutSerializer = new XmlLayoutSerializer(dockManager);
-                    // With no saved layout yet, the current XAML layout is snapshotted so that
-                    // "Reset window layout" has a file to load.
-                    layoutSerializer.Serialize(@".\MappingToolDockInitialLayout.config");
-                }
+                layoutSerializer.Deserialize(@".\MappingToolDockLayout.config");
+            } else {
+                XmlLayoutSerializer layoutSerializer = new XmlLayoutSerializer(dockManager);
+                // With no saved layout yet, the current XAML layout is snapshotted so that
+                // "Reset window layout" has a file to load.
+                layoutSerializer.Serialize(@".\MappingToolDockInitialLayout.config");
             }
 
             // Hooked after the layout load, because deserializing replaces the anchorable objects.

@@ -23,17 +23,10 @@ namespace MappingTool.Controls
     public static readonly DependencyProperty AllowEditElementProperty = DependencyProperty.Register("AllowEditElement",
       typeof(bool), typeof(CAEXCollectionView), new PropertyMetadata(true));
 
-    /// <summary>
-    /// Registered as "AddToolTipDescription" while the field has a Button prefix. The CLR property
-    /// and the bindings rely on the registered name.
-    /// </summary>
-    public static readonly DependencyProperty ButtonAddToolTipDescriptionProperty =
+    public static readonly DependencyProperty AddToolTipDescriptionProperty =
       DependencyProperty.Register("AddToolTipDescription", typeof(string), typeof(CAEXCollectionView), new PropertyMetadata("add"));
 
-    /// <summary>
-    /// Same naming split as the add tooltip: registered as "DeleteToolTipDescription".
-    /// </summary>
-    public static readonly DependencyProperty ButtonDeleteToolTipDescriptionProperty =
+    public static readonly DependencyProperty DeleteToolTipDescriptionProperty =
       DependencyProperty.Register("DeleteToolTipDescription", typeof(string), typeof(CAEXCollectionView), new PropertyMetadata("delete"));
 
     /// <summary>
@@ -41,8 +34,8 @@ namespace MappingTool.Controls
     /// </summary>
     public string AddToolTipDescription
     {
-      get => (string)GetValue(ButtonAddToolTipDescriptionProperty);
-      set => SetValue(ButtonAddToolTipDescriptionProperty, value);
+      get => (string)GetValue(AddToolTipDescriptionProperty);
+      set => SetValue(AddToolTipDescriptionProperty, value);
     }
 
     /// <summary>
@@ -77,8 +70,8 @@ namespace MappingTool.Controls
     /// </summary>
     public string DeleteToolTipDescription
     {
-      get => (string)GetValue(ButtonDeleteToolTipDescriptionProperty);
-      set => SetValue(ButtonDeleteToolTipDescriptionProperty, value);
+      get => (string)GetValue(DeleteToolTipDescriptionProperty);
+      set => SetValue(DeleteToolTipDescriptionProperty, value);
     }
 
     #endregion Properties
@@ -93,6 +86,13 @@ namespace MappingTool.Controls
       CommandButtons.SetBinding(AddDeleteItemControl.AllowDeleteProperty, new Binding("AllowDelete") { Source = this });
       CommandButtons.SetBinding(AddDeleteItemControl.ButtonAddToolTipDescriptionProperty, new Binding("AddToolTipDescription") { Source = this });
       CommandButtons.SetBinding(AddDeleteItemControl.ButtonDeleteToolTipDescriptionProperty, new Binding("DeleteToolTipDescription") { Source = this });
+      // The commands come from the collection view model that is the DataContext. It is a
+      // CollectionViewSource, which a binding would replace by its View unless it binds directly
+      // to the source.
+      CommandButtons.SetBinding(AddDeleteItemControl.ButtonAddCommandProperty, new Binding("AddCommand") { BindsDirectlyToSource = true });
+      CommandButtons.SetBinding(AddDeleteItemControl.ButtonDeleteCommandProperty, new Binding("DeleteCommand") { BindsDirectlyToSource = true });
+      // Where the elements may not be edited, the buttons are disabled.
+      CommandButtons.SetBinding(IsEnabledProperty, new Binding("AllowEditElement") { Source = this });
     }
   }
 }

@@ -17,10 +17,9 @@ namespace MappingTool.Controls
       DependencyProperty.Register("Column", typeof(GridViewColumn), typeof(CollapsibleColumnHeader));
 
     /// <summary>
-    /// Registered as "ExpandColumn", not "Expand", so bindings must use that name. Defaults to
-    /// false, so the column starts not expanded.
+    /// Defaults to false, so the column starts not expanded.
     /// </summary>
-    public static readonly DependencyProperty ExpandProperty =
+    public static readonly DependencyProperty ExpandColumnProperty =
       DependencyProperty.Register("ExpandColumn", typeof(bool),
       typeof(CollapsibleColumnHeader), new PropertyMetadata(false));
 
@@ -41,9 +40,9 @@ namespace MappingTool.Controls
       typeof(CollapsibleColumnHeader), new PropertyMetadata("Show"));
 
     /// <summary>
-    /// Registered as "ShowColumn" and defaults to false, so the toggle button starts unchecked.
+    /// Defaults to false, so the toggle button starts unchecked.
     /// </summary>
-    public static readonly DependencyProperty ShowProperty =
+    public static readonly DependencyProperty ShowColumnProperty =
       DependencyProperty.Register("ShowColumn", typeof(bool),
       typeof(CollapsibleColumnHeader), new PropertyMetadata(false));
 
@@ -61,8 +60,8 @@ namespace MappingTool.Controls
     /// </summary>
     public bool ExpandColumn
     {
-      get => (bool)GetValue(ExpandProperty);
-      set => SetValue(ExpandProperty, value);
+      get => (bool)GetValue(ExpandColumnProperty);
+      set => SetValue(ExpandColumnProperty, value);
     }
 
     /// <summary>
@@ -98,8 +97,8 @@ namespace MappingTool.Controls
     /// </summary>
     public bool ShowColumn
     {
-      get => (bool)GetValue(ShowProperty);
-      set => SetValue(ShowProperty, value);
+      get => (bool)GetValue(ShowColumnProperty);
+      set => SetValue(ShowColumnProperty, value);
     }
 
     #endregion Properties
