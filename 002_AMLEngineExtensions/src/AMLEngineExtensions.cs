@@ -772,7 +772,7 @@ namespace AMLEngineExtensions
                             // An existing file with the target name is kept, not overwritten,
                             // before the location attribute is switched to it.
                             if (!File.Exists(currentTargetFilename))
-                                File.Copy(fullSchemaLocationPath, currentTargetFilename);
+                                File.Copy(File.Exists(schemaLocationAtt) ? schemaLocationAtt : fullSchemaLocationPath, currentTargetFilename);
                             myDoc.CAEXFile.CaexSchemaLocation = "CAEX_ClassModel_V2.15.xsd";
 
                         }

@@ -313,7 +313,7 @@ namespace AMLEngineExtensions
             XmlDocument doc = cObj.Node.OwnerDocument;
             if (!cutPoints.ContainsKey(doc)) cutPoints.Add(doc, new List<SplitPoint>());
 
-            SplitPoint s = new SplitPoint();
+            SplitPoint s = cObj is InstanceHierarchyType || cObj is InternalElementType ? new SplitPoint() : new LibRef();
             s.filePath = filePath;
             s.alias = alias;
             s.cutObjectPath = cObj.CAEXPath();
@@ -384,9 +384,8 @@ namespace AMLEngineExtensions
             // copy of the inner element.
             cutPoints[xDoc].Sort((x, y)=>-x.cutObjectPath.CompareTo(y.cutObjectPath));
             CAEXObject[] splittedParts = doc.SplitModel(cutPoints[xDoc].ToArray(), saveLibraries, prettyPrint, out List<DocWithPath> createdDocs);
-            // Needs the document's file path (see GetFileNamePath) to turn absolute
-            // ExternalReference paths into relative ones.
-            doc.MakeExternalReferencesRelative();
+            // Absolute ExternalReference paths become relative to the file the document is saved to.
+            doc.MakeExternalReferencesRelative(filePath);
             doc.SaveToFile(filePath, prettyPrint);
             
 
@@ -395,6 +394,18 @@ namespace AMLEngineExtensions
             // has changed.
             doc.CAEXFile.UpdateCAEXObjectHashListsFastWithoutValidation();
             RepairLinksInFiles(doc, filePath, createdDocs, prettyPrint, otherAMLFilesToCheckForConsistencies);
+
+            if (!saveLibraries)
+            {
+                // Puts back the libraries that were removed before splitting, so the in-memory
+                // document keeps them.
+                foreach (RoleClassLibType rcl in rcls)
+                    doc.CAEXFile.Insert_RoleClassLibHierarchy(rcl);
+                foreach (SystemUnitClassLibType sucl in sucls)
+                    doc.CAEXFile.Insert_SystemUnitClassLibHierarchy(sucl);
+                foreach (InterfaceClassLibType ifcl in ifcls)
+                    doc.CAEXFile.Insert_InterfaceClassLibHierarchy(ifcl);
+            }
             return true;
         }
 
@@ -452,40 +463,17 @@ namespace AMLEngineExtensions
 
         static CAEXObject[] SplitModel(this CAEXDocument doc, SplitPoint[] cutPoints, bool saveLibraries, bool prettyPrint, out List<DocWithPath> createdDocs)
         {
-            RoleClassLibType[] rcls = null;
-            SystemUnitClassLibType[] sucls = null;
-            InterfaceClassLibType[] ifcls = null;
-            if (!saveLibraries)
-            {
-                rcls = doc.CAEXFile.RoleClassLib.All().ToArray();doc.CAEXFile.RoleClassLib.Remove();
-                sucls = doc.CAEXFile.SystemUnitClassLib.All().ToArray();doc.CAEXFile.SystemUnitClassLib.Remove();
-                ifcls = doc.CAEXFile.InterfaceClassLib.All().ToArray();doc.CAEXFile.InterfaceClassLib.Remove();
-            }
-
             List<CAEXObject> objs = new List<CAEXObject>();
             createdDocs = new List<DocWithPath>();
 
             foreach (SplitPoint cutpoint in cutPoints)
             {
-                // Library split points are skipped when libraries are not saved, since they were
-                // taken out above.
+                // Library split points are skipped when libraries are not saved, since
+                // SaveSplitModelParts took them out.
                 if (!saveLibraries && cutpoint is LibRef) continue;
                 CAEXObject obj = (CAEXObject)doc.CAEXFile.FindByXPath(cutpoint.cutObjectPath);
                 objs.Add(obj.SplitModel(doc, cutpoint.filePath, prettyPrint, cutpoint.alias, out DocWithPath createdAML));
                 createdDocs.Add(createdAML);
-            }
-
-
-            if (!saveLibraries)
-            {
-                // Puts back the libraries that were removed before splitting, so the in-memory
-                // document keeps them.
-                foreach (RoleClassLibType rcl in rcls)
-                    doc.CAEXFile.Insert_RoleClassLibHierarchy(rcl);
-                foreach (SystemUnitClassLibType sucl in sucls)
-                    doc.CAEXFile.Insert_SystemUnitClassLibHierarchy(sucl);
-                foreach (InterfaceClassLibType ifcl in ifcls)
-                    doc.CAEXFile.Insert_InterfaceClassLibHierarchy(ifcl);
             }
 
             return objs.ToArray();
@@ -611,6 +599,8 @@ namespace AMLEngineExtensions
                 // points with the same file are already refused at registration.
                 neededAliasesForCreatedDocsForOriginalDoc.Add(doc.Path, doc.Alias);
                 filePathsAlreadyFound.Add(doc.Path);
+                // The remaining file refers to every part, also where a later cut pruned the reference.
+                orig.AddReference(doc.Alias, doc.Path);
             }
 
 
@@ -870,7 +860,7 @@ namespace AMLEngineExtensions
                             if (doc2.InternalElementIDs.Contains(id))
                             {
                                 string myAlias = doc.AddReference(doc2.Alias, doc2.Path);
-                                linkRef.Value = myAlias + "@" + id;
+                                linkRef.Value = myAlias + "@" + getEverythingWithoutAliasFromReference(reference);
                                 doc.WasChanged = true;
                                 break;
                             }
@@ -894,10 +884,11 @@ namespace AMLEngineExtensions
         private static void handleInternalLinkInsideSplit(DocWithPath origDoc, List<DocWithPath> createdDocs, DocWithPath doc, OneReferenceSide linkRef)
         {
             string reference = linkRef.Value;
+            string ID = GetIDFromReference(reference);
             if (!isReferenceWithAlias(reference))
             {
-                if (doc.InternalElementIDs.Contains(reference)) return;
-                if (origDoc.InternalElementIDs.Contains(reference))
+                if (doc.InternalElementIDs.Contains(ID)) return;
+                if (origDoc.InternalElementIDs.Contains(ID))
                 {
                     // The alias "original" is only a base name; AddReference adds a suffix if that
                     // alias is taken.
@@ -907,7 +898,7 @@ namespace AMLEngineExtensions
                 }
                 foreach (DocWithPath splittedModelPart in createdDocs)
                 {
-                    if (splittedModelPart.InternalElementIDs.Contains(reference))
+                    if (splittedModelPart.InternalElementIDs.Contains(ID))
                     {
                         string myAlias = doc.AddReference(splittedModelPart.Alias, splittedModelPart.Path);
                         linkRef.Value = myAlias + "@" + reference;
@@ -954,9 +945,7 @@ namespace AMLEngineExtensions
                 return;
             }
 
-            // The whole reference is compared with the IDs, but the loop below compares only the
-            // extracted ID.
-            if (origDoc.InternalElementIDs.Contains(reference))
+            if (origDoc.InternalElementIDs.Contains(ID))
             {
                 return;
             }
@@ -966,8 +955,8 @@ namespace AMLEngineExtensions
             {
                 if (f.InternalElementIDs.Contains(ID))
                 {
-                    // Uses the part's alias directly without AddReference; line 992 already added
-                    // that ExternalReference when the part was cut.
+                    // Uses the part's alias directly without AddReference; RepairLinksInFiles adds
+                    // the ExternalReference of every part to this file.
                     linkRef.Value = f.Alias + "@" + reference;
                     origDoc.WasChanged = true;
                     break;
@@ -1392,14 +1381,14 @@ namespace AMLEngineExtensions
                                 // children and links with it.
                                 ieReference.Element.Node.ParentNode.ReplaceChild(imported, ieReference.Element.Node);
                                 changed = true;
-                                // IDs of imported elements whose own RefBaseSystemUnitPath holds
-                                // no ID are recorded. Lines 1297 and 1249 use them to avoid
-                                // placing these elements a second time.
-                                if (referencedIE.RefBaseSystemUnitPath != null && referencedIE.RefBaseSystemUnitPath.Exists() && GetIDFromReference(referencedIE.RefBaseSystemUnitPath.Value) == "")
+                                // IDs of imported elements whose own RefBaseSystemUnitPath is
+                                // missing or holds no ID are recorded. Lines 1297 and 1249 use
+                                // them to avoid placing these elements a second time.
+                                if (referencedIE.RefBaseSystemUnitPath != null && (!referencedIE.RefBaseSystemUnitPath.Exists() || GetIDFromReference(referencedIE.RefBaseSystemUnitPath.Value) == ""))
                                 {
                                     foreach (InternalElementType ie in referencedIE.GetAllInternalElements())
                                     {
-                                        if (ie.RefBaseSystemUnitPath.Exists() && GetIDFromReference(ie.RefBaseSystemUnitPath.Value) == "")
+                                        if (!ie.RefBaseSystemUnitPath.Exists() || GetIDFromReference(ie.RefBaseSystemUnitPath.Value) == "")
                                         {
                                             string ieID = ie.ID.Value;
                                             if (!importedIDs.Contains(ieID)) importedIDs.Add(ieID);
