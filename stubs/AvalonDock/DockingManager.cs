@@ -19,7 +19,9 @@ namespace AvalonDock
     /// Shows the panel tree of its Layout with the visible anchorables: groups side by side or one
     /// above the other with splitters between, each pane as a row of headers (title and a hide
     /// button) above its selected anchorable. Items of AnchorablesSource become anchorables whose
-    /// Content is the item. There is no drag-docking and no floating window.
+    /// Content is the item. There is no drag-docking and no floating window. The UIElement contents
+    /// of the layout's anchorables are its logical children, shown or not, so that they inherit its
+    /// DataContext and resources.
     /// </summary>
     [ContentProperty("Layout")]
     public class DockingManager : Control
@@ -35,6 +37,7 @@ namespace AvalonDock
         // leave one presenter for another; rebuilding only moves the presenters between panels.
         private readonly ConditionalWeakTable<LayoutAnchorable, ContentPresenter> presenters = new ConditionalWeakTable<LayoutAnchorable, ContentPresenter>();
         private readonly List<Panel> panels = new List<Panel>();
+        private readonly List<object> logicalContents = new List<object>();
 
         public DockingManager()
         {
@@ -173,7 +176,33 @@ namespace AvalonDock
             foreach (var panel in panels)
                 panel.Children.Clear();
             panels.Clear();
+            UpdateLogicalContents();
             root.Child = layout == null || layout.RootPanel == null ? null : Build(layout.RootPanel);
+        }
+
+        /// <summary>
+        /// Takes the UIElement content of each anchorable in the layout as a logical child and lets
+        /// go of the contents that left it.
+        /// </summary>
+        private void UpdateLogicalContents()
+        {
+            var contents = layout == null ? new List<object>() : layout.Descendents().OfType<LayoutAnchorable>()
+                .Select(anchorable => anchorable.Content).OfType<UIElement>().Cast<object>().ToList();
+            foreach (var content in logicalContents.Except(contents).ToList())
+            {
+                logicalContents.Remove(content);
+                RemoveLogicalChild(content);
+            }
+            foreach (var content in contents.Except(logicalContents).ToList())
+            {
+                logicalContents.Add(content);
+                AddLogicalChild(content);
+            }
+        }
+
+        protected override IEnumerator LogicalChildren
+        {
+            get { return logicalContents.GetEnumerator(); }
         }
 
         private UIElement Build(LayoutElement element)

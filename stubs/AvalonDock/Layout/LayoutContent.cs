@@ -20,7 +20,8 @@ namespace AvalonDock.Layout
             DependencyProperty.Register("Title", typeof(string), typeof(LayoutContent));
 
         public static readonly DependencyProperty ContentProperty =
-            DependencyProperty.Register("Content", typeof(object), typeof(LayoutContent));
+            DependencyProperty.Register("Content", typeof(object), typeof(LayoutContent),
+                new PropertyMetadata(null, (d, e) => ((LayoutContent)d).OnLayoutChanged()));
 
         public static readonly DependencyProperty IconSourceProperty =
             DependencyProperty.Register("IconSource", typeof(ImageSource), typeof(LayoutContent));
