@@ -479,6 +479,12 @@ namespace MappingTool.ViewModels.SystemViewModels
                     }
                     CreateClassTree(clib, clib.SystemUnitClass);
                 }
+                // Without a library named after the system, the system gets one in the loaded
+                // document, as the constructors do for the start-up document.
+                if (!AmlDocumentRepresentation.CaexObject.SystemUnitClassLib.All().Any(p => p.Name.Value == Name))
+                {
+                    CreateEmptyLibrary(Name);
+                }
                 // Validation runs after all classes are added, so uniqueness checks see the full
                 // set.
                 ReValidate();
