@@ -40,5 +40,17 @@ namespace AutomationML.Tests.MappingTool
             Assert.Equal("MappingRoleClassLib/ClassToClassMapping", mappingObject.RoleRequirements[0].RefBaseRoleClassPath.Value);
             Assert.Null(ClassToClassMapping.GetClassToTargetMappingObject(mappingClass, document.TargetClass(0)));
         }
+
+        [Fact]
+        public void NoMappingClassWithoutLibraryOrBasePath()
+        {
+            // AddMappingLibraries leaves the library null when the first exported element has no base class.
+            Assert.Null(ClassToClassMapping.GetMappingClass("Source/Pumps/P", null));
+            Assert.Null(ClassToClassMapping.CreateMappingClass("Source/Pumps/P", null));
+
+            var mappingLibrary = MappingModel.Load().CAEXFile.New_SystemUnitClassLibHierarchy("SourceMapping");
+            Assert.Null(ClassToClassMapping.CreateMappingClass("", mappingLibrary));
+            Assert.Empty(mappingLibrary.SystemUnitClass);
+        }
     }
 }

@@ -16,10 +16,14 @@ namespace MappingTool.AutomationML.Extensions
 
         /// <summary>
         /// Returns the mapping class of the source class path, creating it when the library has
-        /// none. A path "PlantLib/Pumps/Pump" gives a class named "Pump".
+        /// none. A path "PlantLib/Pumps/Pump" gives a class named "Pump". Without a library or a
+        /// path, null is returned.
         /// </summary>
         public static SystemUnitFamilyType CreateMappingClass(string refBaseSystemUnitPath, SystemUnitClassLibType mappingClassLibrary)
         {
+            if (mappingClassLibrary == null || string.IsNullOrEmpty(refBaseSystemUnitPath))
+                return null;
+
             SystemUnitFamilyType mappingClass = GetMappingClass(refBaseSystemUnitPath, mappingClassLibrary);
 
             if (mappingClass == null)
@@ -33,10 +37,14 @@ namespace MappingTool.AutomationML.Extensions
         }
 
         /// <summary>
-        /// Returns null when the library holds no mapping class for the source class path.
+        /// Returns null when the library holds no mapping class for the source class path, and
+        /// without a library or a path.
         /// </summary>
         public static SystemUnitFamilyType GetMappingClass(string refBaseSystemUnitPath, SystemUnitClassLibType mappingClassLibrary)
         {
+            if (mappingClassLibrary == null || string.IsNullOrEmpty(refBaseSystemUnitPath))
+                return null;
+
             return mappingClassLibrary.SystemUnitClass.Cast<SystemUnitFamilyType>()
                 .FirstOrDefault(mappingClass => mappingClass.RefBaseClassPath.Exists() && mappingClass.RefBaseClassPath.Value == refBaseSystemUnitPath);
         }
