@@ -83,14 +83,6 @@ namespace CAEX_ClassModel
             return findAttribute(Attribute, name);
         }
 
-        public new static Altova.Xml.Meta.ComplexType StaticInfo
-        {
-            get
-            {
-                return new Altova.Xml.Meta.ComplexType(CAEX_ClassModel_TypeInfo.binder.Types[CAEX_ClassModel_TypeInfo._altova_ti_altova_AttributeType]);
-            }
-        }
-
         public AttributeType(XmlNode init) : base(init)
         {
             instantiateMembers();
@@ -145,19 +137,6 @@ namespace CAEX_ClassModel
             {
                 return owner.GetAttribute(info) != null;
             }
-
-            public void Remove()
-            {
-                owner.RemoveAttribute(info);
-            }
-
-            public Altova.Xml.Meta.Attribute Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Attribute(info);
-                }
-            }
         }
 
         public class MemberAttribute_AttributeDataType
@@ -187,88 +166,6 @@ namespace CAEX_ClassModel
             {
                 return owner.GetAttribute(info) != null;
             }
-
-            public void Remove()
-            {
-                owner.RemoveAttribute(info);
-            }
-
-            public Altova.Xml.Meta.Attribute Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Attribute(info);
-                }
-            }
-        }
-    }
-
-    /// <summary>
-    /// A constraint on the values of an attribute.
-    /// </summary>
-    public class AttributeValueRequirementType : CAEXBasicObject
-    {
-        public new static Altova.Xml.Meta.ComplexType StaticInfo
-        {
-            get
-            {
-                return new Altova.Xml.Meta.ComplexType(CAEX_ClassModel_TypeInfo.binder.Types[CAEX_ClassModel_TypeInfo._altova_ti_altova_AttributeValueRequirementType]);
-            }
-        }
-
-        public AttributeValueRequirementType(XmlNode init) : base(init)
-        {
-            instantiateMembers();
-        }
-
-        private void instantiateMembers()
-        {
-        }
-    }
-
-    /// <summary>
-    /// Required value range of an ordinal scaled constraint.
-    /// </summary>
-    public class OrdinalScaledTypeType : Altova.Xml.TypeBase
-    {
-        public static Altova.Xml.Meta.ComplexType StaticInfo
-        {
-            get
-            {
-                return new Altova.Xml.Meta.ComplexType(CAEX_ClassModel_TypeInfo.binder.Types[CAEX_ClassModel_TypeInfo._altova_ti_altova_OrdinalScaledTypeType]);
-            }
-        }
-
-        public OrdinalScaledTypeType(XmlNode init) : base(init)
-        {
-            instantiateMembers();
-        }
-
-        private void instantiateMembers()
-        {
-        }
-    }
-
-    /// <summary>
-    /// Required values of a nominal scaled constraint.
-    /// </summary>
-    public class NominalScaledTypeType : Altova.Xml.TypeBase
-    {
-        public static Altova.Xml.Meta.ComplexType StaticInfo
-        {
-            get
-            {
-                return new Altova.Xml.Meta.ComplexType(CAEX_ClassModel_TypeInfo.binder.Types[CAEX_ClassModel_TypeInfo._altova_ti_altova_NominalScaledTypeType]);
-            }
-        }
-
-        public NominalScaledTypeType(XmlNode init) : base(init)
-        {
-            instantiateMembers();
-        }
-
-        private void instantiateMembers()
-        {
         }
     }
 }

@@ -343,7 +343,7 @@ namespace CAEX_ClassModel
             }
         }
 
-        public class MemberElement_AdditionalInformation : System.Collections.IEnumerable
+        public class MemberElement_AdditionalInformation
         {
             private Altova.Xml.TypeBase owner;
             private Altova.TypeInfo.MemberInfo info;
@@ -367,63 +367,11 @@ namespace CAEX_ClassModel
                 return new xs.anyType(owner.GetElementAt(info, index));
             }
 
-            public xs.anyType First
-            {
-                get
-                {
-                    return new xs.anyType(owner.GetElementFirst(info));
-                }
-            }
-
-            public xs.anyType Last
-            {
-                get
-                {
-                    return new xs.anyType(owner.GetElementLast(info));
-                }
-            }
-
-            public xs.anyType Append()
-            {
-                return new xs.anyType(owner.CreateElement(info));
-            }
-
-            public bool Exists
-            {
-                get
-                {
-                    return Count > 0;
-                }
-            }
-
             public int Count
             {
                 get
                 {
                     return owner.CountElement(info);
-                }
-            }
-
-            public void Remove()
-            {
-                owner.RemoveElement(info);
-            }
-
-            public void RemoveAt(int index)
-            {
-                owner.RemoveElementAt(info, index);
-            }
-
-            public System.Collections.IEnumerator GetEnumerator()
-            {
-                return new xs.anyType.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(owner.Node, info).GetEnumerator());
-            }
-
-            public Altova.Xml.Meta.Element Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Element(info);
                 }
             }
         }
@@ -448,14 +396,6 @@ namespace CAEX_ClassModel
             return withAttributes != null ? withAttributes.getAttributeField().Cast<AttributeType>().ToList() : new List<AttributeType>();
         }
 
-        public new static Altova.Xml.Meta.ComplexType StaticInfo
-        {
-            get
-            {
-                return new Altova.Xml.Meta.ComplexType(CAEX_ClassModel_TypeInfo.binder.Types[CAEX_ClassModel_TypeInfo._altova_ti_altova_CAEXObject]);
-            }
-        }
-
         public CAEXObject(XmlNode init) : base(init)
         {
             instantiateMembers();
@@ -465,21 +405,6 @@ namespace CAEX_ClassModel
         {
             ID = new MemberAttribute_ID(this, CAEX_ClassModel_TypeInfo.binder.Members[CAEX_ClassModel_TypeInfo._altova_mi_altova_CAEXObject_altova_ID]);
             Name = new MemberAttribute_Name(this, CAEX_ClassModel_TypeInfo.binder.Members[CAEX_ClassModel_TypeInfo._altova_mi_altova_CAEXObject_altova_Name]);
-        }
-
-        internal new class Enumerator : EnumeratorBase
-        {
-            public Enumerator(System.Collections.IEnumerator inner) : base(inner)
-            {
-            }
-
-            public override object Current
-            {
-                get
-                {
-                    return new CAEXObject((XmlNode)InnerCurrent);
-                }
-            }
         }
 
         public class MemberAttribute_ID
@@ -509,19 +434,6 @@ namespace CAEX_ClassModel
             {
                 return owner.GetAttribute(info) != null;
             }
-
-            public void Remove()
-            {
-                owner.RemoveAttribute(info);
-            }
-
-            public Altova.Xml.Meta.Attribute Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Attribute(info);
-                }
-            }
         }
 
         public class MemberAttribute_Name
@@ -550,19 +462,6 @@ namespace CAEX_ClassModel
             public bool Exists()
             {
                 return owner.GetAttribute(info) != null;
-            }
-
-            public void Remove()
-            {
-                owner.RemoveAttribute(info);
-            }
-
-            public Altova.Xml.Meta.Attribute Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Attribute(info);
-                }
             }
         }
     }

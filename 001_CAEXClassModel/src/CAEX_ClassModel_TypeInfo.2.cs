@@ -1114,7 +1114,6 @@ namespace CAEX_ClassModel
 		/// </summary>
 		private class InfoBinder : Altova.TypeInfo.InfoBinderInterface
 		{
-			public Altova.TypeInfo.NamespaceInfo[] Namespaces { get { return namespaces; } }
 			public Altova.TypeInfo.TypeInfo[] Types { get { return types; } }
 			public Altova.TypeInfo.MemberInfo[] Members { get { return members; } }
 		}

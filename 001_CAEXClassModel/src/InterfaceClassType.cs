@@ -47,14 +47,6 @@ namespace CAEX_ClassModel
             return findAttribute(Attribute, name);
         }
 
-        public new static Altova.Xml.Meta.ComplexType StaticInfo
-        {
-            get
-            {
-                return new Altova.Xml.Meta.ComplexType(CAEX_ClassModel_TypeInfo.binder.Types[CAEX_ClassModel_TypeInfo._altova_ti_altova_InterfaceClassType]);
-            }
-        }
-
         public InterfaceClassType(XmlNode init) : base(init)
         {
             instantiateMembers();
@@ -88,14 +80,6 @@ namespace CAEX_ClassModel
     public class InterfaceFamilyType : InterfaceClassType
     {
         public InterfaceFamilyType.MemberElement_InterfaceClass InterfaceClass;
-
-        public new static Altova.Xml.Meta.ComplexType StaticInfo
-        {
-            get
-            {
-                return new Altova.Xml.Meta.ComplexType(CAEX_ClassModel_TypeInfo.binder.Types[CAEX_ClassModel_TypeInfo._altova_ti_altova_InterfaceFamilyType]);
-            }
-        }
 
         public InterfaceFamilyType(XmlNode init) : base(init)
         {
@@ -133,77 +117,14 @@ namespace CAEX_ClassModel
                 this.info = info;
             }
 
-            public InterfaceFamilyType this[int i]
-            {
-                get
-                {
-                    return At(i);
-                }
-            }
-
-            public InterfaceFamilyType At(int index)
-            {
-                return new InterfaceFamilyType(owner.GetElementAt(info, index));
-            }
-
-            public InterfaceFamilyType First
-            {
-                get
-                {
-                    return new InterfaceFamilyType(owner.GetElementFirst(info));
-                }
-            }
-
-            public InterfaceFamilyType Last
-            {
-                get
-                {
-                    return new InterfaceFamilyType(owner.GetElementLast(info));
-                }
-            }
-
             public InterfaceFamilyType Append()
             {
                 return new InterfaceFamilyType(owner.CreateElement(info));
             }
 
-            public bool Exists
-            {
-                get
-                {
-                    return Count > 0;
-                }
-            }
-
-            public int Count
-            {
-                get
-                {
-                    return owner.CountElement(info);
-                }
-            }
-
-            public void Remove()
-            {
-                owner.RemoveElement(info);
-            }
-
-            public void RemoveAt(int index)
-            {
-                owner.RemoveElementAt(info, index);
-            }
-
             public System.Collections.IEnumerator GetEnumerator()
             {
                 return new InterfaceFamilyType.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(owner.Node, info).GetEnumerator());
-            }
-
-            public Altova.Xml.Meta.Element Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Element(info);
-                }
             }
         }
     }
@@ -213,14 +134,6 @@ namespace CAEX_ClassModel
     /// </summary>
     public class ExternalInterfaceType : InterfaceClassType
     {
-        public new static Altova.Xml.Meta.ComplexType StaticInfo
-        {
-            get
-            {
-                return new Altova.Xml.Meta.ComplexType(CAEX_ClassModel_TypeInfo.binder.Types[CAEX_ClassModel_TypeInfo._altova_ti_altova_ExternalInterfaceType]);
-            }
-        }
-
         public ExternalInterfaceType(XmlNode init) : base(init)
         {
             instantiateMembers();
@@ -252,14 +165,6 @@ namespace CAEX_ClassModel
     public class InterfaceClassLibType : CAEXObject
     {
         public InterfaceClassLibType.MemberElement_InterfaceClass InterfaceClass;
-
-        public new static Altova.Xml.Meta.ComplexType StaticInfo
-        {
-            get
-            {
-                return new Altova.Xml.Meta.ComplexType(CAEX_ClassModel_TypeInfo.binder.Types[CAEX_ClassModel_TypeInfo._altova_ti_altova_InterfaceClassLibType]);
-            }
-        }
 
         public InterfaceClassLibType(XmlNode init) : base(init)
         {
@@ -297,77 +202,14 @@ namespace CAEX_ClassModel
                 this.info = info;
             }
 
-            public InterfaceFamilyType this[int i]
-            {
-                get
-                {
-                    return At(i);
-                }
-            }
-
-            public InterfaceFamilyType At(int index)
-            {
-                return new InterfaceFamilyType(owner.GetElementAt(info, index));
-            }
-
-            public InterfaceFamilyType First
-            {
-                get
-                {
-                    return new InterfaceFamilyType(owner.GetElementFirst(info));
-                }
-            }
-
-            public InterfaceFamilyType Last
-            {
-                get
-                {
-                    return new InterfaceFamilyType(owner.GetElementLast(info));
-                }
-            }
-
             public InterfaceFamilyType Append()
             {
                 return new InterfaceFamilyType(owner.CreateElement(info));
             }
 
-            public bool Exists
-            {
-                get
-                {
-                    return Count > 0;
-                }
-            }
-
-            public int Count
-            {
-                get
-                {
-                    return owner.CountElement(info);
-                }
-            }
-
-            public void Remove()
-            {
-                owner.RemoveElement(info);
-            }
-
-            public void RemoveAt(int index)
-            {
-                owner.RemoveElementAt(info, index);
-            }
-
             public System.Collections.IEnumerator GetEnumerator()
             {
                 return new InterfaceFamilyType.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(owner.Node, info).GetEnumerator());
-            }
-
-            public Altova.Xml.Meta.Element Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Element(info);
-                }
             }
         }
     }

@@ -40,14 +40,6 @@ namespace CAEX_ClassModel
             return new xs.stringType(insertChildInOrder("Comment"));
         }
 
-        public new static Altova.Xml.Meta.ComplexType StaticInfo
-        {
-            get
-            {
-                return new Altova.Xml.Meta.ComplexType(CAEX_ClassModel_TypeInfo.binder.Types[CAEX_ClassModel_TypeInfo._altova_ti_altova_RevisionType]);
-            }
-        }
-
         public RevisionType(XmlNode init) : base(init)
         {
             instantiateMembers();
@@ -62,22 +54,7 @@ namespace CAEX_ClassModel
             Comment = new MemberElement_Comment(this, CAEX_ClassModel_TypeInfo.binder.Members[CAEX_ClassModel_TypeInfo._altova_mi_altova_RevisionType_altova_Comment]);
         }
 
-        internal new class Enumerator : EnumeratorBase
-        {
-            public Enumerator(System.Collections.IEnumerator inner) : base(inner)
-            {
-            }
-
-            public override object Current
-            {
-                get
-                {
-                    return new RevisionType((XmlNode)InnerCurrent);
-                }
-            }
-        }
-
-        public class MemberElement_RevisionDate : System.Collections.IEnumerable
+        public class MemberElement_RevisionDate
         {
             private Altova.Xml.TypeBase owner;
             private Altova.TypeInfo.MemberInfo info;
@@ -88,32 +65,11 @@ namespace CAEX_ClassModel
                 this.info = info;
             }
 
-            public xs.dateTimeType this[int i]
-            {
-                get
-                {
-                    return At(i);
-                }
-            }
-
-            public xs.dateTimeType At(int index)
-            {
-                return new xs.dateTimeType(owner.GetElementAt(info, index));
-            }
-
             public xs.dateTimeType First
             {
                 get
                 {
                     return new xs.dateTimeType(owner.GetElementFirst(info));
-                }
-            }
-
-            public xs.dateTimeType Last
-            {
-                get
-                {
-                    return new xs.dateTimeType(owner.GetElementLast(info));
                 }
             }
 
@@ -137,32 +93,9 @@ namespace CAEX_ClassModel
                     return owner.CountElement(info);
                 }
             }
-
-            public void Remove()
-            {
-                owner.RemoveElement(info);
-            }
-
-            public void RemoveAt(int index)
-            {
-                owner.RemoveElementAt(info, index);
-            }
-
-            public System.Collections.IEnumerator GetEnumerator()
-            {
-                return new xs.dateTimeType.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(owner.Node, info).GetEnumerator());
-            }
-
-            public Altova.Xml.Meta.Element Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Element(info);
-                }
-            }
         }
 
-        public class MemberElement_OldVersion : System.Collections.IEnumerable
+        public class MemberElement_OldVersion
         {
             private Altova.Xml.TypeBase owner;
             private Altova.TypeInfo.MemberInfo info;
@@ -173,32 +106,11 @@ namespace CAEX_ClassModel
                 this.info = info;
             }
 
-            public xs.stringType this[int i]
-            {
-                get
-                {
-                    return At(i);
-                }
-            }
-
-            public xs.stringType At(int index)
-            {
-                return new xs.stringType(owner.GetElementAt(info, index));
-            }
-
             public xs.stringType First
             {
                 get
                 {
                     return new xs.stringType(owner.GetElementFirst(info));
-                }
-            }
-
-            public xs.stringType Last
-            {
-                get
-                {
-                    return new xs.stringType(owner.GetElementLast(info));
                 }
             }
 
@@ -222,32 +134,9 @@ namespace CAEX_ClassModel
                     return owner.CountElement(info);
                 }
             }
-
-            public void Remove()
-            {
-                owner.RemoveElement(info);
-            }
-
-            public void RemoveAt(int index)
-            {
-                owner.RemoveElementAt(info, index);
-            }
-
-            public System.Collections.IEnumerator GetEnumerator()
-            {
-                return new xs.stringType.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(owner.Node, info).GetEnumerator());
-            }
-
-            public Altova.Xml.Meta.Element Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Element(info);
-                }
-            }
         }
 
-        public class MemberElement_NewVersion : System.Collections.IEnumerable
+        public class MemberElement_NewVersion
         {
             private Altova.Xml.TypeBase owner;
             private Altova.TypeInfo.MemberInfo info;
@@ -258,32 +147,11 @@ namespace CAEX_ClassModel
                 this.info = info;
             }
 
-            public xs.stringType this[int i]
-            {
-                get
-                {
-                    return At(i);
-                }
-            }
-
-            public xs.stringType At(int index)
-            {
-                return new xs.stringType(owner.GetElementAt(info, index));
-            }
-
             public xs.stringType First
             {
                 get
                 {
                     return new xs.stringType(owner.GetElementFirst(info));
-                }
-            }
-
-            public xs.stringType Last
-            {
-                get
-                {
-                    return new xs.stringType(owner.GetElementLast(info));
                 }
             }
 
@@ -307,32 +175,9 @@ namespace CAEX_ClassModel
                     return owner.CountElement(info);
                 }
             }
-
-            public void Remove()
-            {
-                owner.RemoveElement(info);
-            }
-
-            public void RemoveAt(int index)
-            {
-                owner.RemoveElementAt(info, index);
-            }
-
-            public System.Collections.IEnumerator GetEnumerator()
-            {
-                return new xs.stringType.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(owner.Node, info).GetEnumerator());
-            }
-
-            public Altova.Xml.Meta.Element Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Element(info);
-                }
-            }
         }
 
-        public class MemberElement_AuthorName : System.Collections.IEnumerable
+        public class MemberElement_AuthorName
         {
             private Altova.Xml.TypeBase owner;
             private Altova.TypeInfo.MemberInfo info;
@@ -343,32 +188,11 @@ namespace CAEX_ClassModel
                 this.info = info;
             }
 
-            public xs.stringType this[int i]
-            {
-                get
-                {
-                    return At(i);
-                }
-            }
-
-            public xs.stringType At(int index)
-            {
-                return new xs.stringType(owner.GetElementAt(info, index));
-            }
-
             public xs.stringType First
             {
                 get
                 {
                     return new xs.stringType(owner.GetElementFirst(info));
-                }
-            }
-
-            public xs.stringType Last
-            {
-                get
-                {
-                    return new xs.stringType(owner.GetElementLast(info));
                 }
             }
 
@@ -392,32 +216,9 @@ namespace CAEX_ClassModel
                     return owner.CountElement(info);
                 }
             }
-
-            public void Remove()
-            {
-                owner.RemoveElement(info);
-            }
-
-            public void RemoveAt(int index)
-            {
-                owner.RemoveElementAt(info, index);
-            }
-
-            public System.Collections.IEnumerator GetEnumerator()
-            {
-                return new xs.stringType.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(owner.Node, info).GetEnumerator());
-            }
-
-            public Altova.Xml.Meta.Element Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Element(info);
-                }
-            }
         }
 
-        public class MemberElement_Comment : System.Collections.IEnumerable
+        public class MemberElement_Comment
         {
             private Altova.Xml.TypeBase owner;
             private Altova.TypeInfo.MemberInfo info;
@@ -428,32 +229,11 @@ namespace CAEX_ClassModel
                 this.info = info;
             }
 
-            public xs.stringType this[int i]
-            {
-                get
-                {
-                    return At(i);
-                }
-            }
-
-            public xs.stringType At(int index)
-            {
-                return new xs.stringType(owner.GetElementAt(info, index));
-            }
-
             public xs.stringType First
             {
                 get
                 {
                     return new xs.stringType(owner.GetElementFirst(info));
-                }
-            }
-
-            public xs.stringType Last
-            {
-                get
-                {
-                    return new xs.stringType(owner.GetElementLast(info));
                 }
             }
 
@@ -475,29 +255,6 @@ namespace CAEX_ClassModel
                 get
                 {
                     return owner.CountElement(info);
-                }
-            }
-
-            public void Remove()
-            {
-                owner.RemoveElement(info);
-            }
-
-            public void RemoveAt(int index)
-            {
-                owner.RemoveElementAt(info, index);
-            }
-
-            public System.Collections.IEnumerator GetEnumerator()
-            {
-                return new xs.stringType.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(owner.Node, info).GetEnumerator());
-            }
-
-            public Altova.Xml.Meta.Element Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Element(info);
                 }
             }
         }

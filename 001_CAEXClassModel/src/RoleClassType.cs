@@ -38,14 +38,6 @@ namespace CAEX_ClassModel
             return findAttribute(Attribute, name);
         }
 
-        public new static Altova.Xml.Meta.ComplexType StaticInfo
-        {
-            get
-            {
-                return new Altova.Xml.Meta.ComplexType(CAEX_ClassModel_TypeInfo.binder.Types[CAEX_ClassModel_TypeInfo._altova_ti_altova_RoleClassType]);
-            }
-        }
-
         public RoleClassType(XmlNode init) : base(init)
         {
             instantiateMembers();
@@ -58,21 +50,6 @@ namespace CAEX_ClassModel
             ExternalInterface = new MemberElement_ExternalInterface(this, CAEX_ClassModel_TypeInfo.binder.Members[CAEX_ClassModel_TypeInfo._altova_mi_altova_RoleClassType_altova_ExternalInterface]);
         }
 
-        internal new class Enumerator : EnumeratorBase
-        {
-            public Enumerator(System.Collections.IEnumerator inner) : base(inner)
-            {
-            }
-
-            public override object Current
-            {
-                get
-                {
-                    return new RoleClassType((XmlNode)InnerCurrent);
-                }
-            }
-        }
-
         public class MemberElement_ExternalInterface : System.Collections.IEnumerable
         {
             private Altova.Xml.TypeBase owner;
@@ -82,40 +59,6 @@ namespace CAEX_ClassModel
             {
                 this.owner = owner;
                 this.info = info;
-            }
-
-            public ExternalInterfaceType this[int i]
-            {
-                get
-                {
-                    return At(i);
-                }
-            }
-
-            public ExternalInterfaceType At(int index)
-            {
-                return new ExternalInterfaceType(owner.GetElementAt(info, index));
-            }
-
-            public ExternalInterfaceType First
-            {
-                get
-                {
-                    return new ExternalInterfaceType(owner.GetElementFirst(info));
-                }
-            }
-
-            public ExternalInterfaceType Last
-            {
-                get
-                {
-                    return new ExternalInterfaceType(owner.GetElementLast(info));
-                }
-            }
-
-            public ExternalInterfaceType Append()
-            {
-                return new ExternalInterfaceType(owner.CreateElement(info));
             }
 
             public bool Exists
@@ -134,27 +77,9 @@ namespace CAEX_ClassModel
                 }
             }
 
-            public void Remove()
-            {
-                owner.RemoveElement(info);
-            }
-
-            public void RemoveAt(int index)
-            {
-                owner.RemoveElementAt(info, index);
-            }
-
             public System.Collections.IEnumerator GetEnumerator()
             {
                 return new ExternalInterfaceType.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(owner.Node, info).GetEnumerator());
-            }
-
-            public Altova.Xml.Meta.Element Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Element(info);
-                }
             }
         }
     }
@@ -180,14 +105,6 @@ namespace CAEX_ClassModel
         public MemberAttribute_RefBaseClassPath GetRefBaseClassPath
         {
             get { return this.RefBaseClassPath; }
-        }
-
-        public new static Altova.Xml.Meta.ComplexType StaticInfo
-        {
-            get
-            {
-                return new Altova.Xml.Meta.ComplexType(CAEX_ClassModel_TypeInfo.binder.Types[CAEX_ClassModel_TypeInfo._altova_ti_altova_RoleFamilyType]);
-            }
         }
 
         public RoleFamilyType(XmlNode init) : base(init)
@@ -226,77 +143,14 @@ namespace CAEX_ClassModel
                 this.info = info;
             }
 
-            public RoleFamilyType this[int i]
-            {
-                get
-                {
-                    return At(i);
-                }
-            }
-
-            public RoleFamilyType At(int index)
-            {
-                return new RoleFamilyType(owner.GetElementAt(info, index));
-            }
-
-            public RoleFamilyType First
-            {
-                get
-                {
-                    return new RoleFamilyType(owner.GetElementFirst(info));
-                }
-            }
-
-            public RoleFamilyType Last
-            {
-                get
-                {
-                    return new RoleFamilyType(owner.GetElementLast(info));
-                }
-            }
-
             public RoleFamilyType Append()
             {
                 return new RoleFamilyType(owner.CreateElement(info));
             }
 
-            public bool Exists
-            {
-                get
-                {
-                    return Count > 0;
-                }
-            }
-
-            public int Count
-            {
-                get
-                {
-                    return owner.CountElement(info);
-                }
-            }
-
-            public void Remove()
-            {
-                owner.RemoveElement(info);
-            }
-
-            public void RemoveAt(int index)
-            {
-                owner.RemoveElementAt(info, index);
-            }
-
             public System.Collections.IEnumerator GetEnumerator()
             {
                 return new RoleFamilyType.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(owner.Node, info).GetEnumerator());
-            }
-
-            public Altova.Xml.Meta.Element Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Element(info);
-                }
             }
         }
     }

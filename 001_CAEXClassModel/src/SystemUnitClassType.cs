@@ -90,14 +90,6 @@ namespace CAEX_ClassModel
             return findAttribute(Attribute, name);
         }
 
-        public new static Altova.Xml.Meta.ComplexType StaticInfo
-        {
-            get
-            {
-                return new Altova.Xml.Meta.ComplexType(CAEX_ClassModel_TypeInfo.binder.Types[CAEX_ClassModel_TypeInfo._altova_ti_altova_SystemUnitClassType]);
-            }
-        }
-
         public SystemUnitClassType(XmlNode init) : base(init)
         {
             instantiateMembers();
@@ -112,21 +104,6 @@ namespace CAEX_ClassModel
             InternalLink = new MemberElement_InternalLink(this, CAEX_ClassModel_TypeInfo.binder.Members[CAEX_ClassModel_TypeInfo._altova_mi_altova_SystemUnitClassType_altova_InternalLink]);
         }
 
-        internal new class Enumerator : EnumeratorBase
-        {
-            public Enumerator(System.Collections.IEnumerator inner) : base(inner)
-            {
-            }
-
-            public override object Current
-            {
-                get
-                {
-                    return new SystemUnitClassType((XmlNode)InnerCurrent);
-                }
-            }
-        }
-
         public class MemberElement_ExternalInterface : System.Collections.IEnumerable
         {
             private Altova.Xml.TypeBase owner;
@@ -138,77 +115,9 @@ namespace CAEX_ClassModel
                 this.info = info;
             }
 
-            public InterfaceClassType this[int i]
-            {
-                get
-                {
-                    return At(i);
-                }
-            }
-
-            public InterfaceClassType At(int index)
-            {
-                return new InterfaceClassType(owner.GetElementAt(info, index));
-            }
-
-            public InterfaceClassType First
-            {
-                get
-                {
-                    return new InterfaceClassType(owner.GetElementFirst(info));
-                }
-            }
-
-            public InterfaceClassType Last
-            {
-                get
-                {
-                    return new InterfaceClassType(owner.GetElementLast(info));
-                }
-            }
-
-            public InterfaceClassType Append()
-            {
-                return new InterfaceClassType(owner.CreateElement(info));
-            }
-
-            public bool Exists
-            {
-                get
-                {
-                    return Count > 0;
-                }
-            }
-
-            public int Count
-            {
-                get
-                {
-                    return owner.CountElement(info);
-                }
-            }
-
-            public void Remove()
-            {
-                owner.RemoveElement(info);
-            }
-
-            public void RemoveAt(int index)
-            {
-                owner.RemoveElementAt(info, index);
-            }
-
             public System.Collections.IEnumerator GetEnumerator()
             {
                 return new InterfaceClassType.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(owner.Node, info).GetEnumerator());
-            }
-
-            public Altova.Xml.Meta.Element Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Element(info);
-                }
             }
         }
 
@@ -223,40 +132,6 @@ namespace CAEX_ClassModel
                 this.info = info;
             }
 
-            public InternalElementType this[int i]
-            {
-                get
-                {
-                    return At(i);
-                }
-            }
-
-            public InternalElementType At(int index)
-            {
-                return new InternalElementType(owner.GetElementAt(info, index));
-            }
-
-            public InternalElementType First
-            {
-                get
-                {
-                    return new InternalElementType(owner.GetElementFirst(info));
-                }
-            }
-
-            public InternalElementType Last
-            {
-                get
-                {
-                    return new InternalElementType(owner.GetElementLast(info));
-                }
-            }
-
-            public InternalElementType Append()
-            {
-                return new InternalElementType(owner.CreateElement(info));
-            }
-
             public bool Exists
             {
                 get
@@ -273,27 +148,9 @@ namespace CAEX_ClassModel
                 }
             }
 
-            public void Remove()
-            {
-                owner.RemoveElement(info);
-            }
-
-            public void RemoveAt(int index)
-            {
-                owner.RemoveElementAt(info, index);
-            }
-
             public System.Collections.IEnumerator GetEnumerator()
             {
                 return new InternalElementType.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(owner.Node, info).GetEnumerator());
-            }
-
-            public Altova.Xml.Meta.Element Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Element(info);
-                }
             }
         }
 
@@ -308,40 +165,6 @@ namespace CAEX_ClassModel
                 this.info = info;
             }
 
-            public SupportedRoleClassType this[int i]
-            {
-                get
-                {
-                    return At(i);
-                }
-            }
-
-            public SupportedRoleClassType At(int index)
-            {
-                return new SupportedRoleClassType(owner.GetElementAt(info, index));
-            }
-
-            public SupportedRoleClassType First
-            {
-                get
-                {
-                    return new SupportedRoleClassType(owner.GetElementFirst(info));
-                }
-            }
-
-            public SupportedRoleClassType Last
-            {
-                get
-                {
-                    return new SupportedRoleClassType(owner.GetElementLast(info));
-                }
-            }
-
-            public SupportedRoleClassType Append()
-            {
-                return new SupportedRoleClassType(owner.CreateElement(info));
-            }
-
             public bool Exists
             {
                 get
@@ -358,27 +181,9 @@ namespace CAEX_ClassModel
                 }
             }
 
-            public void Remove()
-            {
-                owner.RemoveElement(info);
-            }
-
-            public void RemoveAt(int index)
-            {
-                owner.RemoveElementAt(info, index);
-            }
-
             public System.Collections.IEnumerator GetEnumerator()
             {
                 return new SupportedRoleClassType.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(owner.Node, info).GetEnumerator());
-            }
-
-            public Altova.Xml.Meta.Element Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Element(info);
-                }
             }
         }
 
@@ -393,40 +198,6 @@ namespace CAEX_ClassModel
                 this.info = info;
             }
 
-            public InternalLinkType this[int i]
-            {
-                get
-                {
-                    return At(i);
-                }
-            }
-
-            public InternalLinkType At(int index)
-            {
-                return new InternalLinkType(owner.GetElementAt(info, index));
-            }
-
-            public InternalLinkType First
-            {
-                get
-                {
-                    return new InternalLinkType(owner.GetElementFirst(info));
-                }
-            }
-
-            public InternalLinkType Last
-            {
-                get
-                {
-                    return new InternalLinkType(owner.GetElementLast(info));
-                }
-            }
-
-            public InternalLinkType Append()
-            {
-                return new InternalLinkType(owner.CreateElement(info));
-            }
-
             public bool Exists
             {
                 get
@@ -443,27 +214,9 @@ namespace CAEX_ClassModel
                 }
             }
 
-            public void Remove()
-            {
-                owner.RemoveElement(info);
-            }
-
-            public void RemoveAt(int index)
-            {
-                owner.RemoveElementAt(info, index);
-            }
-
             public System.Collections.IEnumerator GetEnumerator()
             {
                 return new InternalLinkType.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(owner.Node, info).GetEnumerator());
-            }
-
-            public Altova.Xml.Meta.Element Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Element(info);
-                }
             }
         }
     }
@@ -602,14 +355,6 @@ namespace CAEX_ClassModel
             return new MappingType(insertChildInOrder("MappingObject"));
         }
 
-        public new static Altova.Xml.Meta.ComplexType StaticInfo
-        {
-            get
-            {
-                return new Altova.Xml.Meta.ComplexType(CAEX_ClassModel_TypeInfo.binder.Types[CAEX_ClassModel_TypeInfo._altova_ti_altova_InternalElementType]);
-            }
-        }
-
         public InternalElementType(XmlNode init) : base(init)
         {
             instantiateMembers();
@@ -664,19 +409,6 @@ namespace CAEX_ClassModel
             {
                 return owner.GetAttribute(info) != null;
             }
-
-            public void Remove()
-            {
-                owner.RemoveAttribute(info);
-            }
-
-            public Altova.Xml.Meta.Attribute Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Attribute(info);
-                }
-            }
         }
 
         public class MemberElement_RoleRequirements : System.Collections.IEnumerable
@@ -711,19 +443,6 @@ namespace CAEX_ClassModel
                 }
             }
 
-            public RoleRequirementsType Last
-            {
-                get
-                {
-                    return new RoleRequirementsType(owner.GetElementLast(info));
-                }
-            }
-
-            public RoleRequirementsType Append()
-            {
-                return new RoleRequirementsType(owner.CreateElement(info));
-            }
-
             public bool Exists
             {
                 get
@@ -740,27 +459,9 @@ namespace CAEX_ClassModel
                 }
             }
 
-            public void Remove()
-            {
-                owner.RemoveElement(info);
-            }
-
-            public void RemoveAt(int index)
-            {
-                owner.RemoveElementAt(info, index);
-            }
-
             public System.Collections.IEnumerator GetEnumerator()
             {
                 return new RoleRequirementsType.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(owner.Node, info).GetEnumerator());
-            }
-
-            public Altova.Xml.Meta.Element Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Element(info);
-                }
             }
         }
 
@@ -788,27 +489,6 @@ namespace CAEX_ClassModel
                 return new MappingType(owner.GetElementAt(info, index));
             }
 
-            public MappingType First
-            {
-                get
-                {
-                    return new MappingType(owner.GetElementFirst(info));
-                }
-            }
-
-            public MappingType Last
-            {
-                get
-                {
-                    return new MappingType(owner.GetElementLast(info));
-                }
-            }
-
-            public MappingType Append()
-            {
-                return new MappingType(owner.CreateElement(info));
-            }
-
             public bool Exists
             {
                 get
@@ -825,27 +505,9 @@ namespace CAEX_ClassModel
                 }
             }
 
-            public void Remove()
-            {
-                owner.RemoveElement(info);
-            }
-
-            public void RemoveAt(int index)
-            {
-                owner.RemoveElementAt(info, index);
-            }
-
             public System.Collections.IEnumerator GetEnumerator()
             {
                 return new MappingType.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(owner.Node, info).GetEnumerator());
-            }
-
-            public Altova.Xml.Meta.Element Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Element(info);
-                }
             }
         }
     }
@@ -874,14 +536,6 @@ namespace CAEX_ClassModel
             InternalElementType internalElement = new InternalElementType(insertChildInOrder("InternalElement"));
             internalElement.Name.Value = name;
             return internalElement;
-        }
-
-        public new static Altova.Xml.Meta.ComplexType StaticInfo
-        {
-            get
-            {
-                return new Altova.Xml.Meta.ComplexType(CAEX_ClassModel_TypeInfo.binder.Types[CAEX_ClassModel_TypeInfo._altova_ti_altova_InstanceHierarchyType]);
-            }
         }
 
         public InstanceHierarchyType(XmlNode init) : base(init)
@@ -920,77 +574,9 @@ namespace CAEX_ClassModel
                 this.info = info;
             }
 
-            public InternalElementType this[int i]
-            {
-                get
-                {
-                    return At(i);
-                }
-            }
-
-            public InternalElementType At(int index)
-            {
-                return new InternalElementType(owner.GetElementAt(info, index));
-            }
-
-            public InternalElementType First
-            {
-                get
-                {
-                    return new InternalElementType(owner.GetElementFirst(info));
-                }
-            }
-
-            public InternalElementType Last
-            {
-                get
-                {
-                    return new InternalElementType(owner.GetElementLast(info));
-                }
-            }
-
-            public InternalElementType Append()
-            {
-                return new InternalElementType(owner.CreateElement(info));
-            }
-
-            public bool Exists
-            {
-                get
-                {
-                    return Count > 0;
-                }
-            }
-
-            public int Count
-            {
-                get
-                {
-                    return owner.CountElement(info);
-                }
-            }
-
-            public void Remove()
-            {
-                owner.RemoveElement(info);
-            }
-
-            public void RemoveAt(int index)
-            {
-                owner.RemoveElementAt(info, index);
-            }
-
             public System.Collections.IEnumerator GetEnumerator()
             {
                 return new InternalElementType.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(owner.Node, info).GetEnumerator());
-            }
-
-            public Altova.Xml.Meta.Element Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Element(info);
-                }
             }
         }
     }
@@ -1001,14 +587,6 @@ namespace CAEX_ClassModel
     public class SystemUnitClassLibType : CAEXObject
     {
         public SystemUnitClassLibType.MemberElement_SystemUnitClass SystemUnitClass;
-
-        public new static Altova.Xml.Meta.ComplexType StaticInfo
-        {
-            get
-            {
-                return new Altova.Xml.Meta.ComplexType(CAEX_ClassModel_TypeInfo.binder.Types[CAEX_ClassModel_TypeInfo._altova_ti_altova_SystemUnitClassLibType]);
-            }
-        }
 
         public SystemUnitClassLibType(XmlNode init) : base(init)
         {
@@ -1046,19 +624,6 @@ namespace CAEX_ClassModel
                 this.info = info;
             }
 
-            public SystemUnitFamilyType this[int i]
-            {
-                get
-                {
-                    return At(i);
-                }
-            }
-
-            public SystemUnitFamilyType At(int index)
-            {
-                return new SystemUnitFamilyType(owner.GetElementAt(info, index));
-            }
-
             public SystemUnitFamilyType First
             {
                 get
@@ -1067,56 +632,14 @@ namespace CAEX_ClassModel
                 }
             }
 
-            public SystemUnitFamilyType Last
-            {
-                get
-                {
-                    return new SystemUnitFamilyType(owner.GetElementLast(info));
-                }
-            }
-
             public SystemUnitFamilyType Append()
             {
                 return new SystemUnitFamilyType(owner.CreateElement(info));
             }
 
-            public bool Exists
-            {
-                get
-                {
-                    return Count > 0;
-                }
-            }
-
-            public int Count
-            {
-                get
-                {
-                    return owner.CountElement(info);
-                }
-            }
-
-            public void Remove()
-            {
-                owner.RemoveElement(info);
-            }
-
-            public void RemoveAt(int index)
-            {
-                owner.RemoveElementAt(info, index);
-            }
-
             public System.Collections.IEnumerator GetEnumerator()
             {
                 return new SystemUnitFamilyType.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(owner.Node, info).GetEnumerator());
-            }
-
-            public Altova.Xml.Meta.Element Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Element(info);
-                }
             }
         }
     }
@@ -1180,14 +703,6 @@ namespace CAEX_ClassModel
             return findAttribute(Attribute, name);
         }
 
-        public new static Altova.Xml.Meta.ComplexType StaticInfo
-        {
-            get
-            {
-                return new Altova.Xml.Meta.ComplexType(CAEX_ClassModel_TypeInfo.binder.Types[CAEX_ClassModel_TypeInfo._altova_ti_altova_RoleRequirementsType]);
-            }
-        }
-
         public RoleRequirementsType(XmlNode init) : base(init)
         {
             instantiateMembers();
@@ -1241,19 +756,6 @@ namespace CAEX_ClassModel
             {
                 return owner.GetAttribute(info) != null;
             }
-
-            public void Remove()
-            {
-                owner.RemoveAttribute(info);
-            }
-
-            public Altova.Xml.Meta.Attribute Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Attribute(info);
-                }
-            }
         }
     }
 
@@ -1263,14 +765,6 @@ namespace CAEX_ClassModel
     public class SupportedRoleClassType : CAEXBasicObject
     {
         public SupportedRoleClassType.MemberAttribute_RefRoleClassPath RefRoleClassPath;
-
-        public new static Altova.Xml.Meta.ComplexType StaticInfo
-        {
-            get
-            {
-                return new Altova.Xml.Meta.ComplexType(CAEX_ClassModel_TypeInfo.binder.Types[CAEX_ClassModel_TypeInfo._altova_ti_altova_SupportedRoleClassType]);
-            }
-        }
 
         public SupportedRoleClassType(XmlNode init) : base(init)
         {
@@ -1324,19 +818,6 @@ namespace CAEX_ClassModel
             {
                 return owner.GetAttribute(info) != null;
             }
-
-            public void Remove()
-            {
-                owner.RemoveAttribute(info);
-            }
-
-            public Altova.Xml.Meta.Attribute Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Attribute(info);
-                }
-            }
         }
     }
 
@@ -1347,14 +828,6 @@ namespace CAEX_ClassModel
     {
         public InternalLinkType.MemberAttribute_RefPartnerSideA RefPartnerSideA;
         public InternalLinkType.MemberAttribute_RefPartnerSideB RefPartnerSideB;
-
-        public new static Altova.Xml.Meta.ComplexType StaticInfo
-        {
-            get
-            {
-                return new Altova.Xml.Meta.ComplexType(CAEX_ClassModel_TypeInfo.binder.Types[CAEX_ClassModel_TypeInfo._altova_ti_altova_InternalLinkType]);
-            }
-        }
 
         public InternalLinkType(XmlNode init) : base(init)
         {
@@ -1409,19 +882,6 @@ namespace CAEX_ClassModel
             {
                 return owner.GetAttribute(info) != null;
             }
-
-            public void Remove()
-            {
-                owner.RemoveAttribute(info);
-            }
-
-            public Altova.Xml.Meta.Attribute Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Attribute(info);
-                }
-            }
         }
 
         public class MemberAttribute_RefPartnerSideB
@@ -1451,19 +911,6 @@ namespace CAEX_ClassModel
             {
                 return owner.GetAttribute(info) != null;
             }
-
-            public void Remove()
-            {
-                owner.RemoveAttribute(info);
-            }
-
-            public Altova.Xml.Meta.Attribute Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Attribute(info);
-                }
-            }
         }
     }
 
@@ -1483,14 +930,6 @@ namespace CAEX_ClassModel
             attributeNameMapping.SystemUnitAttributeName.Value = systemUnitAttributeName;
             attributeNameMapping.RoleAttributeName.Value = roleAttributeName;
             return attributeNameMapping;
-        }
-
-        public new static Altova.Xml.Meta.ComplexType StaticInfo
-        {
-            get
-            {
-                return new Altova.Xml.Meta.ComplexType(CAEX_ClassModel_TypeInfo.binder.Types[CAEX_ClassModel_TypeInfo._altova_ti_altova_MappingType]);
-            }
         }
 
         public MappingType(XmlNode init) : base(init)
@@ -1542,27 +981,6 @@ namespace CAEX_ClassModel
                 return new AttributeNameMappingType(owner.GetElementAt(info, index));
             }
 
-            public AttributeNameMappingType First
-            {
-                get
-                {
-                    return new AttributeNameMappingType(owner.GetElementFirst(info));
-                }
-            }
-
-            public AttributeNameMappingType Last
-            {
-                get
-                {
-                    return new AttributeNameMappingType(owner.GetElementLast(info));
-                }
-            }
-
-            public AttributeNameMappingType Append()
-            {
-                return new AttributeNameMappingType(owner.CreateElement(info));
-            }
-
             public bool Exists
             {
                 get
@@ -1579,27 +997,9 @@ namespace CAEX_ClassModel
                 }
             }
 
-            public void Remove()
-            {
-                owner.RemoveElement(info);
-            }
-
-            public void RemoveAt(int index)
-            {
-                owner.RemoveElementAt(info, index);
-            }
-
             public System.Collections.IEnumerator GetEnumerator()
             {
                 return new AttributeNameMappingType.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(owner.Node, info).GetEnumerator());
-            }
-
-            public Altova.Xml.Meta.Element Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Element(info);
-                }
             }
         }
     }
@@ -1611,14 +1011,6 @@ namespace CAEX_ClassModel
     {
         public AttributeNameMappingType.MemberAttribute_SystemUnitAttributeName SystemUnitAttributeName;
         public AttributeNameMappingType.MemberAttribute_RoleAttributeName RoleAttributeName;
-
-        public new static Altova.Xml.Meta.ComplexType StaticInfo
-        {
-            get
-            {
-                return new Altova.Xml.Meta.ComplexType(CAEX_ClassModel_TypeInfo.binder.Types[CAEX_ClassModel_TypeInfo._altova_ti_altova_AttributeNameMappingType]);
-            }
-        }
 
         public AttributeNameMappingType(XmlNode init) : base(init)
         {
@@ -1673,19 +1065,6 @@ namespace CAEX_ClassModel
             {
                 return owner.GetAttribute(info) != null;
             }
-
-            public void Remove()
-            {
-                owner.RemoveAttribute(info);
-            }
-
-            public Altova.Xml.Meta.Attribute Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Attribute(info);
-                }
-            }
         }
 
         public class MemberAttribute_RoleAttributeName
@@ -1714,19 +1093,6 @@ namespace CAEX_ClassModel
             public bool Exists()
             {
                 return owner.GetAttribute(info) != null;
-            }
-
-            public void Remove()
-            {
-                owner.RemoveAttribute(info);
-            }
-
-            public Altova.Xml.Meta.Attribute Info
-            {
-                get
-                {
-                    return new Altova.Xml.Meta.Attribute(info);
-                }
             }
         }
     }

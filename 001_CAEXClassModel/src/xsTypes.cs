@@ -30,14 +30,6 @@ namespace CAEX_ClassModel.xs
             Node.ParentNode.RemoveChild(Node);
         }
 
-        public static Altova.Xml.Meta.ComplexType StaticInfo
-        {
-            get
-            {
-                return new Altova.Xml.Meta.ComplexType(CAEX_ClassModel_TypeInfo.binder.Types[CAEX_ClassModel_TypeInfo._altova_ti_xs_altova_anyType]);
-            }
-        }
-
         public anyType(XmlNode init) : base(init)
         {
             instantiateMembers();
@@ -45,21 +37,6 @@ namespace CAEX_ClassModel.xs
 
         private void instantiateMembers()
         {
-        }
-
-        internal class Enumerator : EnumeratorBase
-        {
-            public Enumerator(System.Collections.IEnumerator inner) : base(inner)
-            {
-            }
-
-            public override object Current
-            {
-                get
-                {
-                    return new anyType((XmlNode)InnerCurrent);
-                }
-            }
         }
     }
 
@@ -83,14 +60,6 @@ namespace CAEX_ClassModel.xs
             }
         }
 
-        public static Altova.Xml.Meta.ComplexType StaticInfo
-        {
-            get
-            {
-                return new Altova.Xml.Meta.ComplexType(CAEX_ClassModel_TypeInfo.binder.Types[CAEX_ClassModel_TypeInfo._altova_ti_xs_altova_dateTimeType]);
-            }
-        }
-
         public dateTimeType(XmlNode init) : base(init)
         {
             instantiateMembers();
@@ -98,21 +67,6 @@ namespace CAEX_ClassModel.xs
 
         private void instantiateMembers()
         {
-        }
-
-        internal class Enumerator : EnumeratorBase
-        {
-            public Enumerator(System.Collections.IEnumerator inner) : base(inner)
-            {
-            }
-
-            public override object Current
-            {
-                get
-                {
-                    return new dateTimeType((XmlNode)InnerCurrent);
-                }
-            }
         }
     }
 }

@@ -73,7 +73,8 @@ namespace MappingTool {
         protected override void OnInitialized(EventArgs e) {
             base.OnInitialized(e);
 
-            // On the first run nothing is restored and the layout comes straight from the XAML.
+            // On the first run the saved window and ribbon settings are not restored. The dock
+            // layout below is restored whenever a saved layout file exists.
             if (!Properties.Settings.Default.FirstRun) {
                 this.Width = Properties.Settings.Default.WindowSize.Width;
                 this.Height = Properties.Settings.Default.WindowSize.Height;

@@ -11,19 +11,16 @@ namespace Altova.TypeInfo
     {
         TypeInfo[] Types { get; }
         MemberInfo[] Members { get; }
-        NamespaceInfo[] Namespaces { get; }
     }
 
     [System.Flags]
     public enum MemberFlags
     {
-        None = 0,
         IsAttribute = 1
     }
 
     public enum WhitespaceType
     {
-        Unknown = 0,
         Preserve,
         Replace,
         Collapse
@@ -45,36 +42,13 @@ namespace Altova.TypeInfo
 
     public class NamespaceInfo
     {
-        private readonly InfoBinderInterface binder;
-        private readonly string namespaceURI;
-        private readonly string prefix;
-        // The [typeBegin, typeEnd) slice of the types table that belongs to this namespace.
-        private readonly int typeBegin;
-        private readonly int typeEnd;
-
         public NamespaceInfo(InfoBinderInterface binder, string namespaceURI, string prefix, int typeBegin, int typeEnd)
         {
-            this.binder = binder;
-            this.namespaceURI = namespaceURI;
-            this.prefix = prefix;
-            this.typeBegin = typeBegin;
-            this.typeEnd = typeEnd;
         }
     }
 
     public class TypeInfo
     {
-        private readonly InfoBinderInterface binder;
-        private readonly int namespaceIndex;
-        private readonly string localName;
-        private readonly int baseTypeIndex;
-        // The [memberBegin, memberEnd) slice of the members table that belongs to this type.
-        private readonly int memberBegin;
-        private readonly int memberEnd;
-        private readonly FacetInfo[] facets;
-        private readonly WhitespaceType whitespace;
-        private readonly ValueFormatter formatter;
-
         public TypeInfo(InfoBinderInterface binder, int namespaceIndex, string localName, int baseTypeIndex, int memberBegin, int memberEnd, FacetInfo[] facets, WhitespaceType whitespace)
             : this(binder, namespaceIndex, localName, baseTypeIndex, memberBegin, memberEnd, facets, whitespace, null)
         {
@@ -82,15 +56,6 @@ namespace Altova.TypeInfo
 
         public TypeInfo(InfoBinderInterface binder, int namespaceIndex, string localName, int baseTypeIndex, int memberBegin, int memberEnd, FacetInfo[] facets, WhitespaceType whitespace, ValueFormatter formatter)
         {
-            this.binder = binder;
-            this.namespaceIndex = namespaceIndex;
-            this.localName = localName;
-            this.baseTypeIndex = baseTypeIndex;
-            this.memberBegin = memberBegin;
-            this.memberEnd = memberEnd;
-            this.facets = facets;
-            this.whitespace = whitespace;
-            this.formatter = formatter;
         }
     }
 
@@ -100,26 +65,13 @@ namespace Altova.TypeInfo
     /// </summary>
     public class MemberInfo
     {
-        private readonly InfoBinderInterface binder;
         private readonly string namespaceURI;
         private readonly string localName;
-        private readonly int containingTypeIndex;
-        private readonly int dataTypeIndex;
-        private readonly MemberFlags flags;
-        private readonly int minOccurs;
-        // -1 means unbounded.
-        private readonly int maxOccurs;
 
         public MemberInfo(InfoBinderInterface binder, string namespaceURI, string localName, int containingTypeIndex, int dataTypeIndex, MemberFlags flags, int minOccurs, int maxOccurs)
         {
-            this.binder = binder;
             this.namespaceURI = namespaceURI;
             this.localName = localName;
-            this.containingTypeIndex = containingTypeIndex;
-            this.dataTypeIndex = dataTypeIndex;
-            this.flags = flags;
-            this.minOccurs = minOccurs;
-            this.maxOccurs = maxOccurs;
         }
 
         public string LocalName
@@ -135,17 +87,8 @@ namespace Altova.TypeInfo
 
     public class FacetInfo
     {
-        private readonly FacetCheckInterface check;
-        private readonly string facetName;
-        private readonly string stringValue;
-        private readonly int intValue;
-
         public FacetInfo(FacetCheckInterface check, string facetName, string stringValue, int intValue)
         {
-            this.check = check;
-            this.facetName = facetName;
-            this.stringValue = stringValue;
-            this.intValue = intValue;
         }
     }
 }

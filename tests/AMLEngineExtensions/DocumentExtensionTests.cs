@@ -30,7 +30,7 @@ namespace AutomationML.Tests.AMLEngineExtensions
         public void RevisionHelpersWriteAndReadTheRevisionData()
         {
             CAEXDocument doc = AmlFolder.Parse("<InstanceHierarchy Name='P'><InternalElement Name='Tank'><Revision><AuthorName>Old</AuthorName></Revision></InternalElement></InstanceHierarchy>");
-            InternalElementType tank = doc.CAEXFile.InstanceHierarchy.First.InternalElement.First;
+            InternalElementType tank = doc.CAEXFile.InstanceHierarchy.First.InternalElement.Cast<InternalElementType>().First();
             var date = new DateTime(2020, 5, 17, 8, 30, 0);
 
             RevisionType revision = tank.New_Revision(date, "Ann");
@@ -180,14 +180,14 @@ namespace AutomationML.Tests.AMLEngineExtensions
 <InstanceHierarchy Name='Src'><InternalElement Name='Motor' ID='{m1}'><ExternalInterface Name='Power'/></InternalElement></InstanceHierarchy>").CAEXFile;
             CAEXFileType target = AmlFolder.Parse("<InstanceHierarchy Name='Plant'><InternalElement Name='Tank'><InternalElement Name='Valve'/></InternalElement></InstanceHierarchy><RoleClassLib Name='R'/>").CAEXFile;
             InstanceHierarchyType plant = target.InstanceHierarchy.First;
-            InternalElementType tank = plant.InternalElement.First;
-            InternalElementType motor = source.InstanceHierarchy.First.InternalElement.First;
+            InternalElementType tank = plant.InternalElement.Cast<InternalElementType>().First();
+            InternalElementType motor = source.InstanceHierarchy.First.InternalElement.Cast<InternalElementType>().First();
 
             target.Import_ExternalReference(source.ExternalReference.First);
             target.Import_InstanceHierarchy(source.InstanceHierarchy.First);
             InternalElementType copy = tank.Import_InternalElement(motor);
             plant.Import_InternalElement(motor);
-            tank.Import_ExternalInterface(motor.ExternalInterface.First);
+            tank.Import_ExternalInterface(motor.ExternalInterface.Cast<InterfaceClassType>().First());
 
             Assert.Equal(new[] { "ExternalReference S", "InstanceHierarchy Plant", "InstanceHierarchy Src", "RoleClassLib R" }, AmlFolder.ChildNames(target.Node));
             Assert.Equal(new[] { "ExternalInterface Power", "InternalElement Valve", "InternalElement Motor" }, AmlFolder.ChildNames(tank.Node));
@@ -289,7 +289,7 @@ namespace AutomationML.Tests.AMLEngineExtensions
             Assert.Equal(new[] { "Resource", "Vessel", "Pump" }, classes.Select(o => o.Name.Value));
 
             // A class path is looked up in the file; a bare name is matched against the parent class.
-            RoleFamilyType vessel = file.RoleClassLib.First.RoleClass.First.RoleClass.First;
+            RoleFamilyType vessel = file.RoleClassLib.First.RoleClass.First.RoleClass.Cast<RoleFamilyType>().First();
             Assert.Equal("Roles/Pump", file.FindFastByPath(vessel, "Roles/Pump").CAEXPath());
             Assert.Equal("Resource", vessel.FindFastByPath(file, "Resource").Name.Value);
             Assert.Null(vessel.FindFastByPath(file, "Pump"));

@@ -222,7 +222,7 @@ namespace AutomationML.Tests.AMLEngineExtensions
                 Assert.False(b.SetSplitPoint(folder.PathOf("b.aml"), "A"));
                 Assert.False(b.SetSplitPoint(folder.PathOf("a.aml"), "B"));
                 Assert.False(a.SetSplitPoint(folder.PathOf("b.aml"), "B"));
-                Assert.False(b.ExternalInterface.First.SetSplitPointIfPossible(folder.PathOf("x.aml"), "X"));
+                Assert.False(b.ExternalInterface.Cast<InterfaceClassType>().First().SetSplitPointIfPossible(folder.PathOf("x.aml"), "X"));
                 Assert.True(doc.CAEXFile.InstanceHierarchy.First.SetSplitPoint(folder.PathOf("plant2.aml"), "P"));
 
                 Assert.True(a.RemoveSplitPoint());

@@ -71,23 +71,11 @@ namespace AutomationML.Tests.CAEXClassModel
         public void TypedAccessorsReadAndEditTheTree()
         {
             CAEXFileType file = Plant.Load().CAEXFile;
-            InternalElementType tank = file.InstanceHierarchy.First.InternalElement.First;
+            InternalElementType tank = file.InstanceHierarchy.First.InternalElement.Cast<InternalElementType>().First();
             Assert.Equal("t1", tank.ID.Value);
-            tank.RefBaseSystemUnitPath.Remove();
-            Assert.False(tank.RefBaseSystemUnitPath.Exists());
             tank.RefBaseSystemUnitPath.Value = "Units/Base";
             Assert.Equal("Units/Base", tank.GetRefBaseSystemUnitPath());
-
-            InternalElementType pump = tank.InternalElement.Append();
-            pump.Name.Value = "Pump";
-            Assert.Equal(2, tank.InternalElement.Count);
-            Assert.Equal("Valve", tank.InternalElement[0].Name.Value);
-            Assert.Equal("Pump", tank.InternalElement.At(1).Name.Value);
-            Assert.Equal("Pump", tank.InternalElement.Last.Name.Value);
-            tank.InternalElement.RemoveAt(0);
-            Assert.Equal(new[] { "Pump" }, tank.InternalElement.Cast<InternalElementType>().Select(ie => ie.Name.Value));
-            tank.InternalElement.Remove();
-            Assert.False(tank.InternalElement.Exists);
+            Assert.Equal(new[] { "Valve" }, tank.InternalElement.Cast<InternalElementType>().Select(ie => ie.Name.Value));
             Assert.Equal("500", tank.Attribute.First.Value);
         }
 
@@ -132,9 +120,9 @@ namespace AutomationML.Tests.CAEXClassModel
         public void PathsParentsAndWrappersComeFromTheTree()
         {
             CAEXFileType file = Plant.Load().CAEXFile;
-            InternalElementType tank = file.InstanceHierarchy.First.InternalElement.First;
-            InternalElementType valve = tank.InternalElement.First;
-            InterfaceClassType port = tank.ExternalInterface.First;
+            InternalElementType tank = file.InstanceHierarchy.First.InternalElement.Cast<InternalElementType>().First();
+            InternalElementType valve = tank.InternalElement.Cast<InternalElementType>().First();
+            InterfaceClassType port = tank.ExternalInterface.Cast<InterfaceClassType>().First();
 
             Assert.Equal("Plant/Tank/Valve", valve.CAEXPath());
             Assert.Equal("t1:Out", file.CAEXPath(port));
@@ -148,8 +136,8 @@ namespace AutomationML.Tests.CAEXClassModel
         public void AttributesOfAClassIncludeNestedAndInheritedOnes()
         {
             CAEXFileType file = Plant.Load().CAEXFile;
-            InternalElementType tank = file.InstanceHierarchy.First.InternalElement.First;
-            SystemUnitFamilyType tankClass = file.SystemUnitClassLib.First.SystemUnitClass[1];
+            InternalElementType tank = file.InstanceHierarchy.First.InternalElement.Cast<InternalElementType>().First();
+            SystemUnitFamilyType tankClass = file.SystemUnitClassLib.First.SystemUnitClass.Cast<SystemUnitFamilyType>().ElementAt(1);
 
             Assert.Equal(new[] { "Volume", "Max" }, file.GetAllAttributes(tank).Select(a => a.Name.Value));
             List<AttributeType> derived = tankClass.GetDerivedAttributes();
@@ -162,7 +150,7 @@ namespace AutomationML.Tests.CAEXClassModel
         public void InstantiatingASystemUnitClassMergesItsBasesAndRenewsIds()
         {
             CAEXFileType file = Plant.Load().CAEXFile;
-            SystemUnitFamilyType tankClass = file.SystemUnitClassLib.First.SystemUnitClass[1];
+            SystemUnitFamilyType tankClass = file.SystemUnitClassLib.First.SystemUnitClass.Cast<SystemUnitFamilyType>().ElementAt(1);
             string classXml = tankClass.Node.OuterXml;
 
             InternalElementType instance = (InternalElementType)tankClass.CreateClassInstance();
@@ -173,10 +161,10 @@ namespace AutomationML.Tests.CAEXClassModel
             AttributeType volume = instance.Attribute.First;
             Assert.Equal(new[] { "200", "100", "l" }, new[] { volume.Value, volume.DefaultValue, volume.Unit.Value });
             Assert.Equal("steel", instance.Attribute.Last.Value);
-            string[] ids = { instance.ID.Value, instance.ExternalInterface.First.ID.Value, instance.InternalElement[0].ID.Value, instance.InternalElement[1].ID.Value };
+            string[] ids = { instance.ID.Value, instance.ExternalInterface.Cast<InterfaceClassType>().First().ID.Value, instance.InternalElement.Cast<InternalElementType>().ElementAt(0).ID.Value, instance.InternalElement.Cast<InternalElementType>().ElementAt(1).ID.Value };
             Assert.All(ids, id => Assert.True(Guid.TryParse(id, out _)));
-            Assert.Equal(ids[2] + ":In", instance.InternalLink.First.RefPartnerSideA.Value);
-            Assert.Equal(ids[3] + ":X", instance.InternalLink.First.RefPartnerSideB.Value);
+            Assert.Equal(ids[2] + ":In", instance.InternalLink.Cast<InternalLinkType>().First().RefPartnerSideA.Value);
+            Assert.Equal(ids[3] + ":X", instance.InternalLink.Cast<InternalLinkType>().First().RefPartnerSideB.Value);
             Assert.Equal(classXml, tankClass.Node.OuterXml);
         }
 

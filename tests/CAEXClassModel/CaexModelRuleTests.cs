@@ -42,7 +42,7 @@ namespace AutomationML.Tests.CAEXClassModel
                 "<ExternalInterface Name=\"Shaft\"/></InternalElement></SystemUnitClass><SystemUnitClass Name=\"Motor\">" +
                 "<Attribute Name=\"Power\"/><ExternalInterface Name=\"Shaft\"/><ExternalInterface Name=\"Power\"/></SystemUnitClass>");
 
-            InternalElementType drive = ((InternalElementType)file.getReferencedSystemUnitClass("L/Pump").CreateClassInstance()).InternalElement.First;
+            InternalElementType drive = ((InternalElementType)file.getReferencedSystemUnitClass("L/Pump").CreateClassInstance()).InternalElement.Cast<InternalElementType>().First();
 
             Assert.Equal("drive", drive.Name.Value);
             Assert.Equal("Power", drive.Attribute.First.Name.Value);
@@ -54,16 +54,16 @@ namespace AutomationML.Tests.CAEXClassModel
         {
             CAEXFileType file = Plant.Load().CAEXFile;
             InstanceHierarchyType plant = file.InstanceHierarchy.First;
-            SystemUnitFamilyType tankClass = file.SystemUnitClassLib.First.SystemUnitClass[1];
-            CAEXBasicObject[] objects = { plant, plant.InternalElement.First.InternalElement.First, file.RoleClassLib.First,
-                file.InterfaceClassLib.First.InterfaceClass.First, tankClass, tankClass.InternalElement.First };
+            SystemUnitFamilyType tankClass = file.SystemUnitClassLib.First.SystemUnitClass.Cast<SystemUnitFamilyType>().ElementAt(1);
+            CAEXBasicObject[] objects = { plant, plant.InternalElement.Cast<InternalElementType>().First().InternalElement.Cast<InternalElementType>().First(), file.RoleClassLib.First,
+                file.InterfaceClassLib.First.InterfaceClass.Cast<InterfaceFamilyType>().First(), tankClass, tankClass.InternalElement.Cast<InternalElementType>().First() };
 
             foreach (CAEXBasicObject obj in objects)
                 Assert.Same(obj.Node, file.getReferencedClass(obj.CAEXPath()));
             Assert.Equal("Units/Tank/Valve", objects[5].CAEXPath());
             Assert.Null(file.getReferencedClass("Other@Units/Tank"));
             Assert.Null(file.getReferencedSystemUnitClass("Plant/Tank"));
-            Assert.Equal("Vessel", plant.InternalElement.First.getReferencedRoleClass("Roles/Vessel").Name.Value);
+            Assert.Equal("Vessel", plant.InternalElement.Cast<InternalElementType>().First().getReferencedRoleClass("Roles/Vessel").Name.Value);
         }
 
         [Fact]
@@ -81,7 +81,7 @@ namespace AutomationML.Tests.CAEXClassModel
         [Fact]
         public void AssigningAttributeValuesCopiesThemAndNullRemovesThem()
         {
-            InternalElementType tank = Plant.Load().CAEXFile.InstanceHierarchy.First.InternalElement.First;
+            InternalElementType tank = Plant.Load().CAEXFile.InstanceHierarchy.First.InternalElement.Cast<InternalElementType>().First();
             AttributeType volume = tank.Attribute.First;
             AttributeType copy = tank.New_Attribute("Copy");
             AttributeType empty = tank.New_Attribute("Empty");
@@ -120,7 +120,7 @@ namespace AutomationML.Tests.CAEXClassModel
         [Fact]
         public void NewChildrenAreInsertedInSchemaOrderAndSingleOnesOnlyOnce()
         {
-            InternalElementType tank = Plant.Load().CAEXFile.InstanceHierarchy.First.InternalElement.First;
+            InternalElementType tank = Plant.Load().CAEXFile.InstanceHierarchy.First.InternalElement.Cast<InternalElementType>().First();
 
             tank.New_RoleRequirements().RefBaseRoleClassPath.Value = "Roles/Vessel";
             tank.New_SupportedRoleClass("Roles/Vessel");

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Text;
 using CAEX_ClassModel;
 
@@ -37,12 +38,12 @@ namespace AutomationML.Tests.MappingTool
 
         public static SystemUnitFamilyType TargetClass(this CAEXDocument document, int index)
         {
-            return document.CAEXFile.SystemUnitClassLib.First.SystemUnitClass[index];
+            return document.CAEXFile.SystemUnitClassLib.First.SystemUnitClass.Cast<SystemUnitFamilyType>().ElementAt(index);
         }
 
         public static InternalElementType Exported(this CAEXDocument document, int index)
         {
-            return document.CAEXFile.InstanceHierarchy.First.InternalElement[index];
+            return document.CAEXFile.InstanceHierarchy.First.InternalElement.Cast<InternalElementType>().ElementAt(index);
         }
     }
 }

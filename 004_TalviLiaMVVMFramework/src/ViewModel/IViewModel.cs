@@ -5,6 +5,5 @@ namespace TalviLia.MVVMFramework.ViewModel
     /// </summary>
     public interface IViewModel
     {
-        string DisplayName { get; }
     }
 }
