@@ -22,7 +22,9 @@ namespace MappingTool.AutomationML.Extensions
         public static SystemUnitFamilyType CreateMappingClass(string refBaseSystemUnitPath, SystemUnitClassLibType mappingClassLibrary)
         {
             if (mappingClassLibrary == null || string.IsNullOrEmpty(refBaseSystemUnitPath))
+            {
                 return null;
+            }
 
             SystemUnitFamilyType mappingClass = GetMappingClass(refBaseSystemUnitPath, mappingClassLibrary);
 
@@ -43,7 +45,9 @@ namespace MappingTool.AutomationML.Extensions
         public static SystemUnitFamilyType GetMappingClass(string refBaseSystemUnitPath, SystemUnitClassLibType mappingClassLibrary)
         {
             if (mappingClassLibrary == null || string.IsNullOrEmpty(refBaseSystemUnitPath))
+            {
                 return null;
+            }
 
             return mappingClassLibrary.SystemUnitClass.Cast<SystemUnitFamilyType>()
                 .FirstOrDefault(mappingClass => mappingClass.RefBaseClassPath.Exists() && mappingClass.RefBaseClassPath.Value == refBaseSystemUnitPath);
