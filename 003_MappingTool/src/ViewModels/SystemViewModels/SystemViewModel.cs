@@ -461,6 +461,10 @@ namespace MappingTool.ViewModels.SystemViewModels
                 RolesCollection.Elements.Clear();
                 RoleLibsCollection.Elements.Clear();
                 ClassesCollection.Elements.Clear();
+                // The cached mapping objects belong to the previous document.
+                MappingClassLibrary = null;
+                SystemUnitClassMappingObject = null;
+                SystemUnitClassMappingRole = null;
 
                 LoadAMLDocumentRepresentation(filename, reuse);
                 foreach (RoleClassLibType roleClassLib in AmlDocumentRepresentation.CaexObject.RoleClassLib)

@@ -332,9 +332,9 @@ namespace MappingTool.ViewModels.SystemViewModels
             //Lib finden, oder erstellen, falls es diese noch nicht gibt
             if (this.MappingClassLibrary == null)
             {
-                // MappingClassLibrary is set only once. Later loads of other export files keep the
-                // library chosen the first time. With no exported elements or an empty base path
-                // it stays null.
+                // MappingClassLibrary is set once per system file. Later loads of other export
+                // files keep the library chosen the first time. With no exported elements or an
+                // empty base path it stays null.
                 if (ExportInstancesCollection.Elements.Count > 0)
                 {
                     string refBaseSystemUnitPath = ExportInstancesCollection.Elements[0].CaexObject.GetRefBaseSystemUnitPath();
