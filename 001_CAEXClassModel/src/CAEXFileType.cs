@@ -564,7 +564,7 @@ public CAEXBasicObject CreateCAEXWrapper(System.Xml.XmlNode node)
 			
 			else 
 			{
-        System.Xml.XmlAttribute attr = Node.OwnerDocument.CreateAttribute("xsi:noNamespaceSchemaLocation", "http://www.w3.org/2000/xmlns");
+        System.Xml.XmlAttribute attr = Node.OwnerDocument.CreateAttribute("xsi:noNamespaceSchemaLocation", "http://www.w3.org/2001/XMLSchema-instance");
         attr.Value = value.ToString();
         Node.Attributes.Append(attr);
 			}

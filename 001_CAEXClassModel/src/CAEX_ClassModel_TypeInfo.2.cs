@@ -940,7 +940,7 @@ namespace CAEX_ClassModel
 				, new Altova.TypeInfo.MemberInfo(binder, "", "InternalLink", _altova_ti_altova_SystemUnitFamilyType	, _altova_ti_altova_InternalLinkType	, 0	, 0	, -1	)
 				, new Altova.TypeInfo.MemberInfo(binder, "", "SystemUnitClass", _altova_ti_altova_SystemUnitFamilyType	, _altova_ti_altova_SystemUnitFamilyType	, 0	, 0	, -1	)
 						// CAEX_ClassModel
-				, new Altova.TypeInfo.MemberInfo(binder, "", "CAEXFile", _altova_ti_altova_CAEX_ClassModel2	, _altova_ti_altova_CAEXFileType	, 0	, 0	, 0	)
+				, new Altova.TypeInfo.MemberInfo(binder, "", "CAEXFile", _altova_ti_altova_CAEX_ClassModel2	, _altova_ti_altova_CAEXFileType	, 0	, 0	, 1	)
 						// CAEXFileType
 				, new Altova.TypeInfo.MemberInfo(binder, "", "ChangeMode", _altova_ti_altova_CAEXFileType	, _altova_ti_altova_ChangeMode	, Altova.TypeInfo.MemberFlags.IsAttribute	, 0	, 1	)
 				, new Altova.TypeInfo.MemberInfo(binder, "", "FileName", _altova_ti_altova_CAEXFileType	, _altova_ti_xs_altova_string2	, Altova.TypeInfo.MemberFlags.IsAttribute	, 1	, 1	)

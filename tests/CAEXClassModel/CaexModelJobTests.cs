@@ -193,6 +193,10 @@ namespace AutomationML.Tests.CAEXClassModel
             created.CAEXFile.Append();
             created.SetSchemaLocation("CAEX_ClassModel_V2.15.xsd");
             Assert.Equal("CAEX_ClassModel_V2.15.xsd", created.CAEXFile.First.CaexSchemaLocation);
+
+            CAEX_ClassModel2 fresh = CAEX_ClassModel2.CreateDocument();
+            fresh.CAEXFile.Append().CaexSchemaLocation = "CAEX_ClassModel_V2.15.xsd";
+            Assert.Equal("CAEX_ClassModel_V2.15.xsd", CAEX_ClassModel2.LoadFromString(fresh.SaveToString(false)).CAEXFile.First.CaexSchemaLocation);
         }
     }
 }
