@@ -518,7 +518,7 @@ namespace AMLEngineExtensions
         {
             if (intf.RefBaseClassPath.Exists())
             {
-                InterfaceClassType referencedInterface = (InterfaceClassType)intf.FindFastByPath(myCAEXFile, intf.RefBaseClassPath.Value);
+                InterfaceClassType referencedInterface = intf.FindFastByPath(myCAEXFile, intf.RefBaseClassPath.Value) as InterfaceClassType;
 
                 if (referencedInterface == null)
                     AddErrorToReferenceErrorList(ref ReferenceErrorList, "IF: '" + intf.CAEXPath().ToString() + "' (RefBaseClassPath=" + intf.RefBaseClassPath.Value + ") invalid.", intf);
@@ -531,8 +531,9 @@ namespace AMLEngineExtensions
                         //Check whether the referenced file exists. 
                         string refURIValue = intf.GetAttributeValue("refURI");
                         // The refURI is resolved relative to the directory of the document file
-                        // itself.
-                        string CAEXdir = Path.GetDirectoryName(myCAEXFile.OwnerDocument().GetFileNamePath());
+                        // itself; an unsaved document gives an empty directory.
+                        string CAEXfile = myCAEXFile.OwnerDocument().GetFileNamePath();
+                        string CAEXdir = CAEXfile == "" ? "" : Path.GetDirectoryName(CAEXfile);
                         string normalizedRefURI = NormalizeFilePath(CAEXdir, refURIValue);
                         // An empty refURI is not reported; only a non-empty value pointing to a
                         // missing file is.

@@ -250,8 +250,11 @@ namespace AMLEngineExtensions
             // A missing description or RefBaseSystemUnitPath on the source is silently skipped.
             try
             {
-                newIE.New_Description();
-                newIE.Description.Value = oldIE.Description.Value;
+                if (oldIE.Description != null)
+                {
+                    newIE.New_Description();
+                    newIE.Description.Value = oldIE.Description.Value;
+                }
             }
             catch { }
 
@@ -623,8 +626,8 @@ namespace AMLEngineExtensions
                     // so it is not listed again.
                     ;
                 }
-                // Reference points to a doc, that wasn't referenced beforehand    -> add this doc at the end
-                else
+                // Reference points to an existing doc, that wasn't referenced beforehand    -> add this doc at the end
+                else if (File.Exists(refpath))
                 {
                     sorted.Add(new DocWithPath() { Alias = reference.Value, Path = refpath });
                     filePathsAlreadyFound.Add(refpath);
@@ -632,7 +635,7 @@ namespace AMLEngineExtensions
             }
 
             // If the modell consistency should be checked, repeat the same search for the other AMLs!
-            // No external reference changes should be made in these documents!
+            // Their links and references to split-off parts are redirected and saved like those of the referenced documents.
             if (externalDocsToCheckConsistencies != null)
             {
                 foreach (string reference in externalDocsToCheckConsistencies)
@@ -684,10 +687,10 @@ namespace AMLEngineExtensions
                     {
                         ;
                     }
-                    // Reference points to a doc, that wasn't referenced beforehand    -> add this doc at the end
+                    // Reference points to an existing doc, that wasn't referenced beforehand    -> add this doc at the end
                     else
                     {
-                        if (!filePathsAlreadyFound.Contains(refpath))
+                        if (!filePathsAlreadyFound.Contains(refpath) && File.Exists(refpath))
                         {
                             DocWithPath docWithPath = new DocWithPath() { Alias = "", Path = refpath };
                             sortedLast.Add(docWithPath);
@@ -746,8 +749,8 @@ namespace AMLEngineExtensions
             orig.Doc.MakeExternalReferencesRelative(orig.Path);
 
             orig.Save(true);
-            // Union yields each document once even if it appears in both lists.
-            foreach (DocWithPath createdDoc in createdDocs.Union(sorted))
+            // Union yields each document once even if it appears in more than one list.
+            foreach (DocWithPath createdDoc in createdDocs.Union(sorted).Union(sortedLast))
             {
                 if (!string.IsNullOrEmpty(createdDoc.Path))
                     createdDoc.Doc.MakeExternalReferencesRelative(createdDoc.Path);
@@ -1090,13 +1093,13 @@ namespace AMLEngineExtensions
         {
             // Aliases of ExternalReference that are used in the doc
             List<string> refAliases = new List<string>();
-            // Only RefBaseSystemUnitPath values that contain '@' are scanned. Aliases used only in
-            // other reference attributes do not keep their ExternalReference here.
-            XmlNodeList refs = targetDoc.Node.SelectNodes(".//*[contains(@RefBaseSystemUnitPath,'@')]");
+            // Every reference attribute whose value contains '@' is scanned, so each alias in use
+            // keeps its ExternalReference.
+            XmlNodeList refs = targetDoc.Node.SelectNodes(".//@*[(name()='RefBaseSystemUnitPath' or name()='RefBaseClassPath' or name()='RefRoleClassPath' or name()='RefBaseRoleClassPath' or name()='RefPartnerSideA' or name()='RefPartnerSideB') and contains(.,'@')]");
             foreach (XmlNode r in refs)
             {
-                string alias = r.Attributes["RefBaseSystemUnitPath"].Value;
-                // The alias is the text before the first '@' of RefBaseSystemUnitPath.
+                string alias = r.Value;
+                // The alias is the text before the first '@' of the reference.
                 alias = alias.Substring(0, alias.IndexOf("@"));
                 if (!refAliases.Contains(alias)) refAliases.Add(alias);
             }

@@ -95,7 +95,7 @@ namespace AutomationML.Tests.AMLEngineExtensions
     <InternalLink Name='bad' RefPartnerSideA='{c1}:Out' RefPartnerSideB='{t1}:Nope'/>
     <RoleRequirements RefBaseRoleClassPath='Roles/Nope'/>
   </InternalElement>
-  <InternalElement Name='Odd' ID='{o1}' RefBaseSystemUnitPath='Units/Nope'/>
+  <InternalElement Name='Odd' ID='{o1}' RefBaseSystemUnitPath='Units/Nope'><ExternalInterface Name='Role' RefBaseClassPath='Roles/Vessel'/></InternalElement>
 </InstanceHierarchy>
 <InterfaceClassLib Name='Ifaces'><InterfaceClass Name='Port'/><InterfaceClass Name='DocumentInterface'/><InterfaceClass Name='Plug' RefBaseClassPath='Ifaces/Nope'/></InterfaceClassLib>
 <RoleClassLib Name='Roles'><RoleClass Name='Vessel'/><RoleClass Name='Tank' RefBaseClassPath='Roles/Nope'/></RoleClassLib>
@@ -113,11 +113,12 @@ namespace AutomationML.Tests.AMLEngineExtensions
                     "[6] Link: 'Plant/Copy/bad' provides invalid RefPartnerSideB: {t1}:Nope",
                     "[7] IF: '{c1}:Out' (RefBaseClassPath=Ifaces/Nope) invalid.",
                     "[8] IE: 'Plant/Odd' (RefBaseSystemUnitPath=Units/Nope) invalid.",
-                    "[9] Role: 'Roles/Tank' RefBaseClassPath Roles/Nope invalid.",
-                    "[10] IFC: 'Ifaces/Plug' has invalid reference (RefBaseClassPath=Ifaces/Nope",
-                    "[11] SUC: 'Units/Tank' (RefBaseClassPath=Units/Nope' invalid.",
-                    "[12] IE: 'Units/Tank/Part' (RefBaseSystemUnitPath=Units/Gone) invalid." }, errors.Keys);
-                Assert.Equal(12, count);
+                    "[9] IF: '{o1}:Role' (RefBaseClassPath=Roles/Vessel) invalid.",
+                    "[10] Role: 'Roles/Tank' RefBaseClassPath Roles/Nope invalid.",
+                    "[11] IFC: 'Ifaces/Plug' has invalid reference (RefBaseClassPath=Ifaces/Nope",
+                    "[12] SUC: 'Units/Tank' (RefBaseClassPath=Units/Nope' invalid.",
+                    "[13] IE: 'Units/Tank/Part' (RefBaseSystemUnitPath=Units/Gone) invalid." }, errors.Keys);
+                Assert.Equal(13, count);
             }
         }
 

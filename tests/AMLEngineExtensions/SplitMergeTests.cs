@@ -133,15 +133,41 @@ namespace AutomationML.Tests.AMLEngineExtensions
   <InternalElement Name='Cable' ID='{c1}'><ExternalInterface Name='End'/><InternalLink Name='cable' RefPartnerSideA='{c1}:End' RefPartnerSideB='Plant@{m1}:Power'/></InternalElement>
 </InstanceHierarchy>
 <SystemUnitClassLib Name='CableLib'><SystemUnitClass Name='Tank'/></SystemUnitClassLib>");
+                // Wires refers to the plant, but the plant does not refer to Wires: it is named to the split.
+                folder.Write("wires.aml", @"<ExternalReference Path='plant.aml' Alias='Plant'/>
+<InstanceHierarchy Name='Wires'><InternalElement Name='Wire' ID='{w1}'><ExternalInterface Name='End'/><InternalLink Name='wire' RefPartnerSideA='{w1}:End' RefPartnerSideB='Plant@{m1}:Power'/></InternalElement></InstanceHierarchy>");
+                CAEXDocument doc = folder.Load("plant.aml");
+                doc.CAEXFile.FindByXPath<InternalElementType>("Plant/Pump").SetSplitPoint(folder.PathOf("pump.aml"), "PumpPart");
+
+                doc.SaveSplitModelParts(folder.PathOf("plant.aml"), true, false, new List<string> { folder.PathOf("wires.aml") });
+                doc.DisposeCutPoints();
+
+                foreach (var third in new[] { folder.Xml("cables.aml"), folder.Xml("wires.aml") })
+                {
+                    Assert.Equal("PumpPart@{m1}:Power", third.SelectSingleNode("//InternalLink/@RefPartnerSideB").Value);
+                    Assert.Equal("pump.aml", third.SelectSingleNode("ExternalReference[@Alias='PumpPart']/@Path").Value);
+                }
+            }
+        }
+
+        [Fact]
+        public void SplitKeepsTheExternalReferenceOfAnAliasUsedOutsideRefBaseSystemUnitPathInBothFiles()
+        {
+            using (var folder = new AmlFolder())
+            {
+                folder.Write("plant.aml", @"<ExternalReference Path='std.aml' Alias='Std'/>
+<InstanceHierarchy Name='Plant'>
+  <InternalElement Name='Pump' ID='{p1}'><SupportedRoleClass RefRoleClassPath='Std@Roles/Pump'/></InternalElement>
+  <InternalElement Name='Tank' ID='{t1}'><ExternalInterface Name='In' RefBaseClassPath='Std@Ifaces/Port'/></InternalElement>
+</InstanceHierarchy>");
                 CAEXDocument doc = folder.Load("plant.aml");
                 doc.CAEXFile.FindByXPath<InternalElementType>("Plant/Pump").SetSplitPoint(folder.PathOf("pump.aml"), "PumpPart");
 
                 doc.SaveSplitModelParts(folder.PathOf("plant.aml"), true, false);
                 doc.DisposeCutPoints();
 
-                var cables = folder.Xml("cables.aml");
-                Assert.Equal("PumpPart@{m1}:Power", cables.SelectSingleNode("//InternalLink/@RefPartnerSideB").Value);
-                Assert.Equal("pump.aml", cables.SelectSingleNode("ExternalReference[@Alias='PumpPart']/@Path").Value);
+                Assert.Equal("std.aml", folder.Xml("plant.aml").SelectSingleNode("ExternalReference[@Alias='Std']/@Path").Value);
+                Assert.Equal("std.aml", folder.Xml("pump.aml").SelectSingleNode("ExternalReference[@Alias='Std']/@Path").Value);
             }
         }
 
