@@ -37,10 +37,8 @@ namespace AutomationML.Tests.MVVMFramework
             collection.AddRange(new[] { "a", "b", "c" });
 
             Assert.Equal(new[] { "a", "b", "c" }, collection);
-            var added = Assert.Single(events);
-            Assert.Equal(NotifyCollectionChangedAction.Add, added.Action);
-            Assert.Equal(new[] { "b", "c" }, added.NewItems.Cast<string>());
-            Assert.Equal(1, added.NewStartingIndex);
+            // A list view takes no change event of several items, so a reset tells it to read the list again.
+            Assert.Equal(NotifyCollectionChangedAction.Reset, Assert.Single(events).Action);
         }
 
         [Fact]
@@ -53,11 +51,7 @@ namespace AutomationML.Tests.MVVMFramework
 
             Assert.Equal(new[] { "c", "d" }, collection);
             Assert.Equal(2, events.Count);
-            Assert.All(events, e => Assert.Equal(NotifyCollectionChangedAction.Remove, e.Action));
-            Assert.Equal(new[] { "a", "b" }, events[0].OldItems.Cast<string>());
-            Assert.Equal(0, events[0].OldStartingIndex);
-            Assert.Equal(new[] { "e" }, events[1].OldItems.Cast<string>());
-            Assert.Equal(2, events[1].OldStartingIndex);
+            Assert.All(events, e => Assert.Equal(NotifyCollectionChangedAction.Reset, e.Action));
         }
 
         [Fact]

@@ -64,10 +64,14 @@ namespace TalviLia.MVVMFramework.View
             {
                 // Related properties get the new model before AssignedViewModel changes.
                 RelatedViewModels.ViewModelUsedAsPropertyValue = viewModel;
+                // The handler leaves the previous model, so only the assigned model reaches this
+                // view, and only once.
+                if (AssignedViewModel != null)
+                {
+                    AssignedViewModel.PropertyChanged -= new PropertyChangedEventHandler(ViewModel_PropertyChanged);
+                }
                 AssignedViewModel = viewModel;
                 AssignedViewModel.AssignedView = this;
-                // The handler on a previous model is never removed, so its property changes keep
-                // reaching this view, and setting the same model again adds a second subscription.
                 AssignedViewModel.PropertyChanged += new PropertyChangedEventHandler(ViewModel_PropertyChanged);                
             }
         }

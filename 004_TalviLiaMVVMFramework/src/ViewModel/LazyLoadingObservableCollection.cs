@@ -25,11 +25,8 @@ namespace TalviLia.MVVMFramework.ViewModel
             {   
                 CheckReentrancy();
 
-                // Appended items start at the old count, which the Add event reports as its index.
-                var startIndex = this.Count;
-
                 // Starts as a copy of the input; items already present are taken out again, so
-                // only new ones are reported.
+                // only new ones lead to events.
                 var itemsAdded = new List<T>(dataToAdd);
 
                 foreach (var item in dataToAdd)
@@ -53,8 +50,8 @@ namespace TalviLia.MVVMFramework.ViewModel
                     // added.
                     OnPropertyChanged(new PropertyChangedEventArgs("Count"));
                     OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
-                    var arg = new NotifyCollectionChangedEventArgs(System.Collections.Specialized.NotifyCollectionChangedAction.Add,
-                        (System.Collections.IList)itemsAdded, startIndex);
+                    // A list view takes no event of several items, so bound views are told to reset.
+                    var arg = new NotifyCollectionChangedEventArgs(System.Collections.Specialized.NotifyCollectionChangedAction.Reset);
 
                     OnCollectionChanged(arg);
                 }
@@ -74,22 +71,18 @@ namespace TalviLia.MVVMFramework.ViewModel
                 throw new IndexOutOfRangeException("Range Indices are out of ItemsRange ");
             }
 
-            // Items are removed by value, so an equal item earlier in the list would be removed
-            // instead of the one at that index.
-            var matchElements = (Items.Skip(start).Take(end - start + 1)).ToList();
-
-            foreach (T item in matchElements)
+            for (int i = end; i >= start; i--)
             {                
-                this.Items.Remove(item); // Remove one silently
+                this.Items.RemoveAt(i); // Remove one silently
             }
 
             // Raise three events:
             OnPropertyChanged(new PropertyChangedEventArgs("Count"));
             OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
            
+            // A list view takes no event of several items, so bound views are told to reset.
             var arg = new NotifyCollectionChangedEventArgs(
-                NotifyCollectionChangedAction.Remove,
-                (System.Collections.IList)matchElements,start);  
+                NotifyCollectionChangedAction.Reset);  
             
             OnCollectionChanged(arg);
         }
