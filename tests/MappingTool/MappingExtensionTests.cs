@@ -38,5 +38,18 @@ namespace AutomationML.Tests.MappingTool
             Assert.True(document.Exported(1).IsPropertySetElement());
             Assert.False(document.Exported(0).IsPropertySetElement());
         }
+
+        [Fact]
+        public void PropertySetMappingIsFoundInALaterAttributeNameMapping()
+        {
+            var target = MappingModel.Load().TargetClass(0);
+            var settings = target.New_InternalElement("Settings");
+            settings.New_RoleRequirements().RefBaseRoleClassPath.Value = "Roles/Settings";
+            var mapping = settings.New_MappingObject();
+            mapping.New_AttributeNameMapping("Pressure", "P");
+            mapping.New_AttributeNameMapping("Flow", "F");
+
+            Assert.Same(settings.Node, target.PropertySetAttributeMapping(target.New_Attribute("Flow"))?.Node);
+        }
     }
 }

@@ -105,8 +105,8 @@ namespace MappingTool.AutomationML.Extensions
 
 			if (internalElement.MappingObject.Exists)
 			{
-				// Only the first AttributeNameMapping of each mapping object is compared.
-				return internalElement.MappingObject.Cast<MappingType>().Any(mappingObject => mappingObject.AttributeNameMapping.Exists && mappingObject.AttributeNameMapping[0].SystemUnitAttributeName.Value == attribute.Name.Value);
+				// Every AttributeNameMapping of each mapping object is compared.
+				return internalElement.MappingObject.Cast<MappingType>().Any(mappingObject => mappingObject.AttributeNameMapping.Cast<AttributeNameMappingType>().Any(nameMapping => nameMapping.SystemUnitAttributeName.Value == attribute.Name.Value));
 			}
 
 			else return false;
