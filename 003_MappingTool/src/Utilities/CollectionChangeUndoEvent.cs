@@ -10,13 +10,15 @@ namespace MappingTool.Utilities
 		private readonly IList target;
 		private readonly ListChangedType listChangeOperation;
 		private readonly object value;
+		private readonly object oldValue;
 		private readonly int index;
 
-		public CollectionChangeUndoEvent(IList target, ListChangedType listChangeOperation, int index, object value)
+		public CollectionChangeUndoEvent(IList target, ListChangedType listChangeOperation, int index, object value, object oldValue = null)
 		{
 			this.target = target;
 			this.listChangeOperation = listChangeOperation;
 			this.value = value;
+			this.oldValue = oldValue;
 			this.index = index;
 		}
 
@@ -51,10 +53,10 @@ namespace MappingTool.Utilities
 				case ListChangedType.ItemDeleted:
 					target.Insert(index, value);
 					break;
-				// Replaces the item at index with the stored value, exactly as Redo does.
+				// Puts the old item back at index.
 				case ListChangedType.ItemChanged:
 					target.RemoveAt(index);
-					target.Insert(index, value);
+					target.Insert(index, oldValue);
 					break;
 			}
 		}

@@ -72,9 +72,9 @@ namespace MappingTool.Utilities
             {
                 throw new ArgumentNullException("reader");
             }
-            // Loaded entries start unpinned. The path is the element's text content, and reading
-            // moves past the element.
-            IsPinned = false;
+            // IsPinned is read from the attribute WriteXml writes. The path is the element's text
+            // content, and reading moves past the element.
+            IsPinned = reader.GetAttribute("IsPinned") == Boolean.TrueString;
             path = reader.ReadElementContentAsString();
         }
 
