@@ -279,12 +279,12 @@ namespace MappingTool.ViewModels.SystemViewModels
 
         internal bool ContainsClassLibWithName(string systemName)
         {
-            // False when no document is loaded. Otherwise true only when all three library kinds
-            // each hold more than one library with this name, compared ignoring case.
+            // False when no document is loaded. Otherwise true when any of the three library kinds
+            // holds more than one library with this name, compared ignoring case.
             return (AmlDocumentRepresentation.CaexObject != null && 
-                AmlDocumentRepresentation.CaexObject.SystemUnitClassLib.All().Count(p => p.Name.Exists() && p.Name.Value.Equals(systemName, StringComparison.OrdinalIgnoreCase)) > 1 &&
-                AmlDocumentRepresentation.CaexObject.RoleClassLib.All().Count(p => p.Name.Exists() && p.Name.Value.Equals(systemName, StringComparison.OrdinalIgnoreCase)) > 1 &&
-                AmlDocumentRepresentation.CaexObject.InterfaceClassLib.All().Count(p => p.Name.Exists() && p.Name.Value.Equals(systemName, StringComparison.OrdinalIgnoreCase)) > 1);
+                (AmlDocumentRepresentation.CaexObject.SystemUnitClassLib.All().Count(p => p.Name.Exists() && p.Name.Value.Equals(systemName, StringComparison.OrdinalIgnoreCase)) > 1 ||
+                AmlDocumentRepresentation.CaexObject.RoleClassLib.All().Count(p => p.Name.Exists() && p.Name.Value.Equals(systemName, StringComparison.OrdinalIgnoreCase)) > 1 ||
+                AmlDocumentRepresentation.CaexObject.InterfaceClassLib.All().Count(p => p.Name.Exists() && p.Name.Value.Equals(systemName, StringComparison.OrdinalIgnoreCase)) > 1));
         }
 
         /// <summary>
@@ -389,6 +389,11 @@ namespace MappingTool.ViewModels.SystemViewModels
             if (result.Value)
             {
                 var caexDocument = LoadAndMerge(openFileDialog.FileName);
+                // A file that cannot be loaded imports nothing.
+                if (null == caexDocument)
+                {
+                    return;
+                }
                 foreach (RoleClassLibType roleClassLib in caexDocument.CAEXFile.RoleClassLib)
                 {
                     // A library whose name is already listed is skipped, so importing the same
@@ -467,6 +472,11 @@ namespace MappingTool.ViewModels.SystemViewModels
                 SystemUnitClassMappingRole = null;
 
                 LoadAMLDocumentRepresentation(filename, reuse);
+                // An unreadable file leaves a system without a document nothing to list.
+                if (null == AmlDocumentRepresentation.CaexObject)
+                {
+                    return;
+                }
                 foreach (RoleClassLibType roleClassLib in AmlDocumentRepresentation.CaexObject.RoleClassLib)
                 {
                     AddRoleClassesFromRoleClassLib(roleClassLib);

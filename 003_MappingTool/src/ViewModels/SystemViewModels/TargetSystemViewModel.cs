@@ -435,6 +435,11 @@ namespace MappingTool.ViewModels.SystemViewModels
             if (File.Exists(filename))
             {
                 CAEXDocument loadedDocument = this.LoadAndMerge(filename);
+                // A file that cannot be loaded adds no export entries.
+                if (loadedDocument == null)
+                {
+                    return;
+                }
 
                 foreach (InstanceHierarchyType instanceHierarchy in loadedDocument.CAEXFile.InstanceHierarchy)
                 {
