@@ -25,8 +25,6 @@ namespace MappingTool.Controls
 
                 pane = layout.Descendents().OfType<LayoutAnchorablePane>().FirstOrDefault(d => d.Name == "ToolPane");
 
-                // If a ToolPane already exists, this branch adds nothing and falls through to
-                // return false.
                 if (pane == null)
                 {
                     // The new pane goes beside the pane of the system that owns the role library.
@@ -55,6 +53,12 @@ namespace MappingTool.Controls
                             return true;
                         }
                     }
+                }
+                else if (pane != null)
+                {
+                    // An existing ToolPane takes the anchorable as another tab.
+                    pane.Children.Add(anchorableToShow);
+                    return true;
                 }
             }
             else if (anchorableToShow.Content is DifferentRolesViewModel)

@@ -130,6 +130,8 @@ namespace MappingTool.AutomationML.Extensions
                         //There is already a meta information written
                         //Replace it 
                         additional_info_item.Remove();
+                        // The next entry has moved to index i.
+                        i--;
                     }
                 }
             }

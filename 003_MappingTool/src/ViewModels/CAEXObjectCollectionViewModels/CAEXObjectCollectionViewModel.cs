@@ -230,9 +230,9 @@ namespace MappingTool.ViewModels.CAEXObjectCollectionViewModels
 
                     Elements.Remove(elementToDelete);
                 }
-            }
 
-            OnAfterExecuteCommand(deleteCommand);
+                OnAfterExecuteCommand(deleteCommand);
+            }
         }
 
         private void ElementsCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)

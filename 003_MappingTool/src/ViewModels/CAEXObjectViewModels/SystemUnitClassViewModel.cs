@@ -134,10 +134,9 @@ namespace MappingTool.ViewModels.CAEXObjectViewModels
         {
             get
             {
-                // Valid when the base is valid and either all instances or all imported instances
-                // are valid. All returns true on an empty list, so a class with no instances
-                // counts as valid whatever its imports hold.
-                return base.IsValid ? this.InstancesCollection.Elements.All(p => p.IsValid) || this.ImportedInstancesCollection.Elements.All(p => p.IsValid) : base.IsValid;
+                // Valid when the base is valid and all instances and all imported instances
+                // are valid. All returns true on an empty list.
+                return base.IsValid ? this.InstancesCollection.Elements.All(p => p.IsValid) && this.ImportedInstancesCollection.Elements.All(p => p.IsValid) : base.IsValid;
             }
 
             set
