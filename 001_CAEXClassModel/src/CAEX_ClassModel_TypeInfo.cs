@@ -36,11 +36,6 @@ namespace CAEX_ClassModel
         public static readonly int _altova_ti_altova_RoleFamilyType;
         public static readonly int _altova_ti_altova_SystemUnitClassType;
         public static readonly int _altova_ti_altova_SystemUnitFamilyType;
-        /// <summary>
-        /// The trailing 2 here is part of the name as used in this class. It also appears on other
-        /// fields such as byte2 and string2. Use the name exactly as written when looking up the
-        /// matching entry.
-        /// </summary>
         public static readonly int _altova_ti_altova_CAEX_ClassModel2;
         public static readonly int _altova_ti_altova_CAEXFileType;
         public static readonly int _altova_ti_altova_DescriptionType;
@@ -317,10 +312,6 @@ namespace CAEX_ClassModel
         public static readonly int _altova_mi_altova_CAEXFileType_altova_SystemUnitClassLib;
         public static readonly int _altova_mil_altova_CAEXFileType;
         public static readonly int _altova_mif_altova_DescriptionType;
-        /// <summary>
-        /// Some members are named unnamed. That name is kept as it stands; it is not expanded to
-        /// anything else.
-        /// </summary>
         public static readonly int _altova_mi_altova_DescriptionType_altova_unnamed;
         public static readonly int _altova_mi_altova_DescriptionType_altova_ChangeMode;
         public static readonly int _altova_mil_altova_DescriptionType;
@@ -604,8 +595,8 @@ namespace CAEX_ClassModel
         public static Altova.TypeInfo.InfoBinderInterface binder;
         /// <summary>
         /// The namespaces, types and members arrays hold the shared metadata for the data-binding
-        /// layer. The index fields above are plain ints that are declared here without values, so
-        /// nothing in this class ties any index to a position in these arrays.
+        /// layer. The index fields above are declared here without values; the static constructor
+        /// gives each one its position in these arrays.
         /// </summary>
         public static Altova.TypeInfo.NamespaceInfo[] namespaces;
         public static Altova.TypeInfo.TypeInfo[] types;
