@@ -98,8 +98,7 @@ public void UpdateCAEXObjectHashListsFastWithoutValidation() {
 /// This functionality is useful if you have to merge some amled-files that internally use same IDs</param>
 /// <returns>Number of listed validation errors</returns>
 public int UpdateCAEXObjectHashListsWithValidation( ref Dictionary<string, CAEXBasicObject> IDAndNameErrorList, bool autoRepair) {
-  int errorsInCAEX=UpdateHashLists(true,ref IDAndNameErrorList, autoRepair);
-  return errorsInCAEX;
+  return UpdateHashLists(true,ref IDAndNameErrorList, autoRepair);
 }
 
 /// <summary>
@@ -366,7 +365,6 @@ public CAEXObject FindFastByPath(string Path) {
   // it. This fast rebuild also refills IDHashList and resets the counters. A file with no classes
   // and no interfaces keeps this index empty, so every call rebuilds all indexes.
   if (PathHashList.Count == 0) {  // if user forgot to update CAEXDocument with UpdateCAEXObjectHashListsFastWithoutValidation or UpdateCAEXObjectHashListsWithValidation, do it fast without a validation
-    Dictionary<string, CAEXBasicObject> dummy = new Dictionary<string, CAEXBasicObject>();
     UpdateCAEXObjectHashListsFastWithoutValidation();
   }
   if (PathHashList.ContainsKey(Path))
@@ -380,7 +378,6 @@ public CAEXObject FindFastByID(string ID) {
   // Same lazy rebuild as in FindFastByPath. A file with no InternalElement or interface carrying
   // an ID keeps this index empty, so every call rebuilds all indexes.
   if (IDHashList.Count == 0) {  // if user forgot to update CAEXDocument with UpdateCAEXObjectHashListsFastWithoutValidation or UpdateCAEXObjectHashListsWithValidation, do it fast without a validation
-    Dictionary<string, CAEXBasicObject> dummy = new Dictionary<string, CAEXBasicObject>();
     UpdateCAEXObjectHashListsFastWithoutValidation();
   }
   if (IDHashList.ContainsKey(ID))
@@ -403,15 +400,15 @@ public string CAEXPath(CAEXBasicObject cObj) {
   if (cObj.GetType().Name == "InterfaceClassType") {
     string IFPath = "";
     InterfaceClassType IF = (InterfaceClassType)cObj;
-    CAEXBasicObject parentInterface = (CAEXObject)this.GetParent(IF);
-    if (parentInterface is InternalElementType) {
-      InternalElementType IE = (InternalElementType)parentInterface;
+    CAEXBasicObject interfaceOwner = (CAEXObject)this.GetParent(IF);
+    if (interfaceOwner is InternalElementType) {
+      InternalElementType IE = (InternalElementType)interfaceOwner;
       if (IE.ID.Exists()) {
         IFPath = IE.ID.Value + ":" + IF.Name.Value;
         return IFPath;
       }
     } else {
-      IFPath = CAEXPath(parentInterface) + ":" + IF.Name.Value;
+      IFPath = CAEXPath(interfaceOwner) + ":" + IF.Name.Value;
       return IFPath;
     }
   }
@@ -443,8 +440,7 @@ public CAEXBasicObject GetParent(CAEXBasicObject obj) {
 
   // Each call wraps the parent node in a new object, so the result is never the same instance as a
   // wrapper obtained earlier.
-  CAEXBasicObject caexfile = CreateCAEXWrapper(obj.Node.ParentNode);
-  return caexfile;
+  return CreateCAEXWrapper(obj.Node.ParentNode);
 }
 
 CAEXTypeDict caexTypes = new CAEXTypeDict();
@@ -486,8 +482,7 @@ public CAEXBasicObject CreateCAEXWrapper(System.Xml.XmlNode node)
 
     if (node == null)
       throw new ArgumentNullException("node");
-		CAEXBasicObject caexObj= (CAEXBasicObject) ci.Invoke(new object[] { node });
-    return caexObj;
+		return (CAEXBasicObject) ci.Invoke(new object[] { node });
 }
 
     /// <summary>
@@ -572,8 +567,8 @@ public CAEXBasicObject CreateCAEXWrapper(System.Xml.XmlNode node)
 			// The xmlns:xsi declaration is added only if missing, so the xsi prefix of the
 			// attribute above is declared on this element. An existing declaration is left
 			// unchanged.
-			System.Xml.XmlNode node1 = Node.Attributes.GetNamedItem("xmlns:xsi");
-			if (node1 == null) 
+			System.Xml.XmlNode xsiDeclaration = Node.Attributes.GetNamedItem("xmlns:xsi");
+			if (xsiDeclaration == null) 
 			{
         System.Xml.XmlAttribute attr = Node.OwnerDocument.CreateAttribute("xmlns:xsi");
         attr.Value = "http://www.w3.org/2001/XMLSchema-instance";

@@ -192,10 +192,9 @@ namespace CAEX_ClassModel
                     {
                         // next referenced class is contained in the list.
                         // That could be happen if the user makes a cross reference or the resolving algorithm generats an exception
-                        var exception = new ClassInstantiationException(@"Cannot create an instance of class: " + getFullNodePath(this.Node) + "!\n" + "Class reference: " + classReference + " in class: " + referencedBaseClass + " points back to an already referenced class. This is a cross reference.");
                         // The exception aborts instance creation as a whole; no partial instance
                         // is returned.
-                        throw exception;
+                        throw new ClassInstantiationException(@"Cannot create an instance of class: " + getFullNodePath(this.Node) + "!\n" + "Class reference: " + classReference + " in class: " + referencedBaseClass + " points back to an already referenced class. This is a cross reference.");
                     }
                 }
             }
@@ -332,8 +331,7 @@ namespace CAEX_ClassModel
 
             if (xmlRefernce != null)
             {
-                SystemUnitFamilyType retType = new SystemUnitFamilyType(xmlRefernce);
-                return retType;
+                return new SystemUnitFamilyType(xmlRefernce);
             }
 
             return null;
@@ -396,9 +394,7 @@ namespace CAEX_ClassModel
         public override List<AttributeType> GetDerivedAttributes()
         {
             Queue<IClassWithBaseClassReference> classHierarchy = this.GetReferenceHierarchy<SystemUnitFamilyType>(this);
-            var instancedAttributes = CAEXBasicObject.ExtractAndCombineAttributesFromClassHierarchy(classHierarchy);
-
-            return instancedAttributes;
+            return CAEXBasicObject.ExtractAndCombineAttributesFromClassHierarchy(classHierarchy);
         }
 
         /// <summary>
