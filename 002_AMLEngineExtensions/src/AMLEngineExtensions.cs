@@ -292,11 +292,11 @@ namespace AMLEngineExtensions
         /// </summary>
         public static void SetDescription(this CAEXObject cObj, string description)
         {
-            // A missing Description is created first so that the cast and assignment below always
+            // A missing Description is created first so that the assignment below always
             // operate on an existing element.
             if (cObj.Description == null)
                 cObj.New_Description();
-            ((CAEX_ClassModel.xs.stringType)cObj.Description).Value = description;
+            cObj.Description.Value = description;
         }
 
         /// <summary>
@@ -311,18 +311,18 @@ namespace AMLEngineExtensions
             {
                 // The last existing hierarchy is captured before Append, because Append adds the
                 // new node at the end of the parent, possibly after the class libraries.
-                XmlNode lastInstanceHierarchy = ((Altova.Xml.TypeBase)instanceHierarchy.Last).Node;
+                XmlNode lastInstanceHierarchy = instanceHierarchy.Last.Node;
                 generatedInstanceHierarchy = instanceHierarchy.Append();
                 // Moving the new node directly behind the previous last hierarchy keeps all
                 // InstanceHierarchy elements adjacent and ahead of the libraries that follow them.
-                lastInstanceHierarchy.ParentNode.InsertAfter(((Altova.Xml.TypeBase)generatedInstanceHierarchy).Node, lastInstanceHierarchy);
+                lastInstanceHierarchy.ParentNode.InsertAfter(generatedInstanceHierarchy.Node, lastInstanceHierarchy);
             }
             else
             {
                 // With no hierarchy yet, the new node is appended first so that its parent node is
                 // known; it is then moved below.
                 generatedInstanceHierarchy = instanceHierarchy.Append();
-                XmlNode parent = ((Altova.Xml.TypeBase)generatedInstanceHierarchy).Node.ParentNode;
+                XmlNode parent = generatedInstanceHierarchy.Node.ParentNode;
                 // The libraries are probed in the order InterfaceClassLib, RoleClassLib,
                 // SystemUnitClassLib, and the first one found becomes the node the hierarchy is
                 // placed before.
@@ -336,12 +336,12 @@ namespace AMLEngineExtensions
                 }
                 if (firstSibling != null)
                 {
-                    parent.InsertBefore(((Altova.Xml.TypeBase)generatedInstanceHierarchy).Node, firstSibling);
+                    parent.InsertBefore(generatedInstanceHierarchy.Node, firstSibling);
                 }
                 else
                 {
                     // With no library present the hierarchy stays as the last child of the parent.
-                    parent.AppendChild(((Altova.Xml.TypeBase)generatedInstanceHierarchy).Node);
+                    parent.AppendChild(generatedInstanceHierarchy.Node);
                 }
             }
             return generatedInstanceHierarchy;
@@ -417,9 +417,8 @@ namespace AMLEngineExtensions
                 internalElementList.Clear(); //restart scanning 
                 instanceHierarchy.GetInternalElementsAndExternalInterfaces(internalElementList);
 
-                foreach (var ieTemp in internalElementList)
+                foreach (CAEXObject currentElement in internalElementList)
                 {
-                    CAEXObject currentElement = ieTemp;
                     // The list holds both internal elements and external interfaces, so each entry
                     // is dispatched by its runtime type.
                     if (currentElement is InternalElementType)
@@ -436,9 +435,8 @@ namespace AMLEngineExtensions
                 internalElementList.Clear();
                 roleClassLib.GetAllLibraryClasses(internalElementList);
 
-                foreach (var rcTemp in internalElementList)
+                foreach (CAEXObject currentRole in internalElementList)
                 {
-                    CAEXObject currentRole = rcTemp;
                     // The casts here and in the loops below assume GetAllLibraryClasses returns
                     // only classes of that library's kind; any other element would throw
                     // InvalidCastException.
@@ -451,9 +449,8 @@ namespace AMLEngineExtensions
                 internalElementList.Clear();
                 interfaceClassLib.GetAllLibraryClasses(internalElementList);
 
-                foreach (var icTemp in internalElementList)
+                foreach (CAEXObject currentInterface in internalElementList)
                 {
-                    CAEXObject currentInterface = icTemp;
                     myDoc.CAEXFile.CheckInterfaceClassConsistency((InterfaceClassType)currentInterface, ref ReferenceErrorList);
                 }//foreach InterfaceClass 
             }
@@ -463,9 +460,8 @@ namespace AMLEngineExtensions
                 internalElementList.Clear();
                 systemUnitClassLib.GetAllLibraryClasses(internalElementList);
 
-                foreach (var sucTemp in internalElementList)
+                foreach (CAEXObject currentSUC in internalElementList)
                 {
-                    CAEXObject currentSUC = sucTemp;
                     myDoc.CAEXFile.CheckSUCConsistency((SystemUnitFamilyType)currentSUC, ref ReferenceErrorList);
                 }//foreach SystemUnitClass 
             }
@@ -505,10 +501,8 @@ namespace AMLEngineExtensions
                     AddErrorToReferenceErrorList(ref ReferenceErrorList, "Role: '" + role.CAEXPath().ToString() + "' RefBaseClassPath " + role.RefBaseClassPath.Value + " invalid.", role);
 
             //Externalnterfaces
-            foreach (InterfaceClassType intfTemp in role.ExternalInterface)
+            foreach (InterfaceClassType intf in role.ExternalInterface)
             {
-                InterfaceClassType intf = intfTemp;
-
                 myCAEXFile.CheckInterfaceInstanceConsistency(intf, ref ReferenceErrorList);
             }//foreach Externalnterfaces
         }
@@ -539,8 +533,6 @@ namespace AMLEngineExtensions
                         // missing file is.
                         if (refURIValue != "")
                         {
-                            string CAEXrefURIPath = CAEXdir + "\\" + refURIValue;
-
                             if (!File.Exists(normalizedRefURI))
                                 AddErrorToReferenceErrorList(ref ReferenceErrorList, "IF: '" + intf.CAEXPath().ToString() + "' refURI = " + refURIValue + " is wrong", intf);
                         }
@@ -575,9 +567,8 @@ namespace AMLEngineExtensions
                         + "' (RefBaseClassPath=" + SUF.RefBaseClassPath.Value + "' invalid.", SUF);
 
             SUF.GetInternalElementsAndExternalInterfaces(internalElementList);
-            foreach (var ieTemp in internalElementList)
+            foreach (CAEXObject currentElement in internalElementList)
             {
-                CAEXObject currentElement = ieTemp;
                 if (currentElement is InterfaceClassType)
                     myCAEXFile.CheckInterfaceInstanceConsistency((InterfaceClassType)currentElement, ref ReferenceErrorList);
                 if (currentElement is InternalElementType)
@@ -585,16 +576,14 @@ namespace AMLEngineExtensions
             }
 
             //supportedRoles
-            foreach (SupportedRoleClassType suppRoleTemp in SUF.SupportedRoleClass)
+            foreach (SupportedRoleClassType suppRole in SUF.SupportedRoleClass)
             {
-                SupportedRoleClassType suppRole = suppRoleTemp;
                 myCAEXFile.CheckSupportedRolesConsistency(suppRole, SUF, ref ReferenceErrorList);
             }
 
             //links
-            foreach (InternalLinkType linkTemp in SUF.InternalLink)
+            foreach (InternalLinkType link in SUF.InternalLink)
             {
-                InternalLinkType link = linkTemp;
                 myCAEXFile.CheckLinkConsistency(link, ref ReferenceErrorList);
             }
         }
@@ -646,16 +635,14 @@ namespace AMLEngineExtensions
             }
 
             //supportedRoles
-            foreach (SupportedRoleClassType suppRoleTemp in IE.SupportedRoleClass)
+            foreach (SupportedRoleClassType suppRole in IE.SupportedRoleClass)
             {
-                SupportedRoleClassType suppRole = suppRoleTemp;
                 myCAEXFile.CheckSupportedRolesConsistency(suppRole, IE, ref ReferenceErrorList);
             }
 
             //links
-            foreach (InternalLinkType linkTemp in IE.InternalLink)
+            foreach (InternalLinkType link in IE.InternalLink)
             {
-                InternalLinkType link = linkTemp;
                 myCAEXFile.CheckLinkConsistency(link, ref ReferenceErrorList);
             }
         }
@@ -790,7 +777,6 @@ namespace AMLEngineExtensions
                 MetaInformation meta = new MetaInformation();
                 if (autoRepair)
                 {
-                    meta = new MetaInformation();
                     meta.WriterID = "please provide WriterID";
                     meta.WriterName = "please provide WriterName";
                     meta.WriterProjectTitle = "please provide Writer Project Title";
