@@ -61,9 +61,9 @@ namespace AMLEngineExtensions
 
             // This scans every type in the module that defines CAEXObject, so only types from that
             // module can ever be wrapped.
-            Type[] caexObjects = typeof(CAEXObject).Module.GetTypes();
+            Type[] moduleTypes = typeof(CAEXObject).Module.GetTypes();
 
-            foreach (var type in caexObjects)
+            foreach (var type in moduleTypes)
             {
                 // Abstract types and the base type are registered too, but only types with a
                 // matching element name are ever looked up.
@@ -102,13 +102,9 @@ namespace AMLEngineExtensions
                 if (node == null)
                     throw new ArgumentNullException("node");
 
-                T item;
-
                 // The new wrapper shares the given XmlNode, so edits made through it change the
                 // same document.
-                item = (T)ci.Invoke(new object[] { node });
-
-                return item;
+                return (T)ci.Invoke(new object[] { node });
             }
             
             
@@ -123,19 +119,17 @@ namespace AMLEngineExtensions
             if (!caexTypes.ContainsKey(node.Name))
                 throw new ArgumentException("Don't know how to wrap XML node of type " + node.Name, "node");
 
-            Type T = caexTypes[node.Name];
+            Type type = caexTypes[node.Name];
 
-            ConstructorInfo ci = T.GetConstructor(new Type[] { typeof(XmlNode) });
+            ConstructorInfo ci = type.GetConstructor(new Type[] { typeof(XmlNode) });
             if (ci == null)
-                throw new ArgumentException(T.FullName + " doesn't have a constructor with a single argument of type XmlNode");
+                throw new ArgumentException(type.FullName + " doesn't have a constructor with a single argument of type XmlNode");
 
             if (node == null)
                 throw new ArgumentNullException("node");
 
 
-            CAEXBasicObject item = (CAEXBasicObject)ci.Invoke(new object[] { node });
-
-            return item;
+            return (CAEXBasicObject)ci.Invoke(new object[] { node });
            
         }
 
@@ -189,9 +183,7 @@ namespace AMLEngineExtensions
             var doc = new CAEX_ClassModel2(elem.Node.OwnerDocument);
 
             // Only the first CAEXFile element of the document is used.
-            var retval = new CAEXDocument(doc) { CAEXFile = doc.CAEXFile.First };
-
-            return retval;
+            return new CAEXDocument(doc) { CAEXFile = doc.CAEXFile.First };
         }
 
         /// <summary>
@@ -212,9 +204,7 @@ namespace AMLEngineExtensions
                 throw new XmlException("The object has no parent"); 
 
             // This throws ArgumentException when the parent element is not exactly of type T.
-            var retVal = CreateCAEXWrapper<T>(obj.Node.ParentNode);
-
-            return retVal;
+            return CreateCAEXWrapper<T>(obj.Node.ParentNode);
         }
 
         /// <summary>
@@ -448,8 +438,8 @@ namespace AMLEngineExtensions
 
         public static List<InternalElementType> GetAllParentInternalElements(this CAEXObject obj)
         {
-            List<string> ParentArbardsIDs = new List<string>();
-            List<InternalElementType> ParentArbardsIEs = new List<InternalElementType>();
+            List<string> parentIDs = new List<string>();
+            List<InternalElementType> parentIEs = new List<InternalElementType>();
             // This starts from the direct parent, so obj itself is never part of the result.
             CAEXBasicObject curObject = obj.GetParent();
             // The walk stops at the first ancestor that is not an InternalElement, such as an
@@ -458,7 +448,7 @@ namespace AMLEngineExtensions
             {
                 if(curObject is InternalElementType)
                 {
-                    ParentArbardsIDs.Add(((InternalElementType)curObject).ID.Value);
+                    parentIDs.Add(((InternalElementType)curObject).ID.Value);
                 }
                 else
                 {
@@ -468,15 +458,15 @@ namespace AMLEngineExtensions
             }
             // The IDs are replayed in reverse, so the result runs from the outermost ancestor to
             // the direct parent.
-            for(int i = ParentArbardsIDs.Count -1; i >= 0; i--)
+            for(int i = parentIDs.Count -1; i >= 0; i--)
             {
                 // FindByID searches the whole document, so any object in the document can serve as
                 // the starting point. It returns the first element with that ID, which may differ
                 // from the ancestor if IDs are duplicated.
-                ParentArbardsIEs.Add(curObject.FindByID<InternalElementType>(ParentArbardsIDs[i]));
+                parentIEs.Add(curObject.FindByID<InternalElementType>(parentIDs[i]));
             }
 
-            return ParentArbardsIEs;
+            return parentIEs;
         }
 
         public static T FindByXPath<T>(this CAEXFileType caexFile, string path) where T : CAEXBasicObject
