@@ -386,13 +386,12 @@ namespace AMLEngineExtensions
             // first, so when the ancestor is cut later, its file carries the stub and not a second
             // copy of the inner element.
             cutPoints[xDoc].Sort((x, y)=>-x.cutObjectPath.CompareTo(y.cutObjectPath));
-            CAEXObject[] splittedParts = doc.SplitModel(cutPoints[xDoc].ToArray(), saveLibraries, prettyPrint, out List<DocWithPath> createdDocs);
+            doc.SplitModel(cutPoints[xDoc].ToArray(), saveLibraries, prettyPrint, out List<DocWithPath> createdDocs);
             // Absolute ExternalReference paths become relative to the file the document is saved to.
             doc.MakeExternalReferencesRelative(filePath);
             doc.SaveToFile(filePath, prettyPrint);
             
 
-            Dictionary<string, CAEXBasicObject> allCAEXObjectWrappers = new Dictionary<string, CAEXBasicObject>();
             // Rebuilds the lookup tables used by FindFastByID and FindFastByPath after the tree
             // has changed.
             doc.CAEXFile.UpdateCAEXObjectHashListsFastWithoutValidation();
@@ -582,10 +581,8 @@ namespace AMLEngineExtensions
                 handleInternalLinkReferenceInOrig(orig, new OneReferenceSide(internalLink.RefPartnerSideB), createdDocs);
             }
 
-            int i = 0;
             foreach (RefHolderWrapper r in orig.AllReferences)
             {
-                i++;
                 handleRefInOrig(orig, createdDocs, r);
             }
 
@@ -710,9 +707,9 @@ namespace AMLEngineExtensions
                     handleInternalLinkInsideSplit(orig, createdDocs, splittedModelPart, new OneReferenceSide(internalLink.RefPartnerSideA));
                     handleInternalLinkInsideSplit(orig, createdDocs, splittedModelPart, new OneReferenceSide(internalLink.RefPartnerSideB));
                 }
-                foreach (RefHolderWrapper ie in splittedModelPart.AllReferences)
+                foreach (RefHolderWrapper refHolder in splittedModelPart.AllReferences)
                 {
-                    handleRefInCreated(orig, splittedModelPart, createdDocs, ie);
+                    handleRefInCreated(orig, splittedModelPart, createdDocs, refHolder);
                 }
             }
 
@@ -725,9 +722,9 @@ namespace AMLEngineExtensions
                     handleInternalLinkFromThirdAML(orig, createdDocs, splittedModelPart, new OneReferenceSide(internalLink.RefPartnerSideA));
                     handleInternalLinkFromThirdAML(orig, createdDocs, splittedModelPart, new OneReferenceSide(internalLink.RefPartnerSideB));
                 }
-                foreach (RefHolderWrapper ie in splittedModelPart.AllReferences)
+                foreach (RefHolderWrapper refHolder in splittedModelPart.AllReferences)
                 {
-                    handleRefInCreated(orig, splittedModelPart, createdDocs, ie);
+                    handleRefInCreated(orig, splittedModelPart, createdDocs, refHolder);
                 }
             }
 
@@ -740,9 +737,9 @@ namespace AMLEngineExtensions
                     handleInternalLinkFromThirdAML(orig, createdDocs, splittedModelPart, new OneReferenceSide(internalLink.RefPartnerSideA));
                     handleInternalLinkFromThirdAML(orig, createdDocs, splittedModelPart, new OneReferenceSide(internalLink.RefPartnerSideB));
                 }
-                foreach (RefHolderWrapper ie in splittedModelPart.AllReferences)
+                foreach (RefHolderWrapper refHolder in splittedModelPart.AllReferences)
                 {
-                    handleRefInCreated(orig, splittedModelPart, createdDocs, ie);
+                    handleRefInCreated(orig, splittedModelPart, createdDocs, refHolder);
                 }
             }
 
@@ -772,9 +769,9 @@ namespace AMLEngineExtensions
 
 
 
-        private static void handleRefInOrig(DocWithPath origDoc, List<DocWithPath> createdDocs, RefHolderWrapper ie)
+        private static void handleRefInOrig(DocWithPath origDoc, List<DocWithPath> createdDocs, RefHolderWrapper refHolder)
         {
-            string reference = ie.Value;
+            string reference = refHolder.Value;
             if (reference != "")
             {
                 // Already qualified with an alias, so it points to another file and is left
@@ -782,47 +779,47 @@ namespace AMLEngineExtensions
                 if (isReferenceWithAlias(reference)) return;
 
                 // The target is still in the remaining file, so no alias is needed.
-                if (ie.InDoc(origDoc.Doc.CAEXFile)) return;
+                if (refHolder.InDoc(origDoc.Doc.CAEXFile)) return;
 
                 foreach (DocWithPath doc in createdDocs)
                 {
-                    if (ie.InDoc(doc.Doc.CAEXFile))
+                    if (refHolder.InDoc(doc.Doc.CAEXFile))
                     {
                         // Points into a split-off part: the part's file gets an ExternalReference
                         // in the remaining file (created, or existing reused), and the reference
                         // gets its alias.
                         string myAlias = origDoc.AddReference(doc.Alias, doc.Path);
-                        ie.Value = myAlias + "@" + reference;
+                        refHolder.Value = myAlias + "@" + reference;
                     }
                 }
             }
         }
 
-        private static void handleRefInCreated(DocWithPath origDoc, DocWithPath thisDoc, List<DocWithPath> createdDocs, RefHolderWrapper ie)
+        private static void handleRefInCreated(DocWithPath origDoc, DocWithPath thisDoc, List<DocWithPath> createdDocs, RefHolderWrapper refHolder)
         {
-            string reference = ie.Value;
+            string reference = refHolder.Value;
             if (reference != "")
             {
                 if (isReferenceWithAlias(reference)) return;
 
-                if (ie.InDoc(thisDoc.Doc.CAEXFile)) return;
+                if (refHolder.InDoc(thisDoc.Doc.CAEXFile)) return;
 
                 //IE.RefBaseSystemUnitPath.Value is not in this doc. Maybe, it is in another one we split out previously.
                 foreach (DocWithPath splittedModelPart in createdDocs)
                 {
-                    if (ie.InDoc(splittedModelPart.Doc.CAEXFile))
+                    if (refHolder.InDoc(splittedModelPart.Doc.CAEXFile))
                     {
                         string myAlias = thisDoc.AddReference(splittedModelPart.Alias, splittedModelPart.Path);
-                        ie.Value = myAlias + "@" + reference;
+                        refHolder.Value = myAlias + "@" + reference;
                         thisDoc.WasChanged = true;
                         return;
                     }
                 }
 
-                if (ie.InDoc(origDoc.Doc.CAEXFile))
+                if (refHolder.InDoc(origDoc.Doc.CAEXFile))
                 {
                     string myAlias = thisDoc.AddReference(origDoc.Alias, origDoc.Path);
-                    ie.Value = myAlias + "@" + reference;
+                    refHolder.Value = myAlias + "@" + reference;
                     thisDoc.WasChanged = true;
                     return;
                 }
@@ -856,13 +853,13 @@ namespace AMLEngineExtensions
                     else
                     {
                         // For some reason Link didn't work out. Maybe the internalElement is in one of our createdDocs.
-                        foreach (DocWithPath doc2 in createdDocs)
+                        foreach (DocWithPath splittedModelPart in createdDocs)
                         {
                             // The ID moved out of the original during the split, so the link is
                             // redirected to the part that now holds it.
-                            if (doc2.InternalElementIDs.Contains(id))
+                            if (splittedModelPart.InternalElementIDs.Contains(id))
                             {
-                                string myAlias = doc.AddReference(doc2.Alias, doc2.Path);
+                                string myAlias = doc.AddReference(splittedModelPart.Alias, splittedModelPart.Path);
                                 linkRef.Value = myAlias + "@" + getEverythingWithoutAliasFromReference(reference);
                                 doc.WasChanged = true;
                                 break;
@@ -1107,7 +1104,7 @@ namespace AMLEngineExtensions
             // All ExternalReferences found in source
             List<ExternalReferenceType> extRefs = new List<ExternalReferenceType>();
             // The source references are collected before the target's references are removed. This
-            // lets the call with the same file as source and target (see line 993) import copies
+            // lets the call with the same file as source and target (in SplitModel) import copies
             // of references that were just detached.
             extRefs.AddRange(sourceDoc.ExternalReference.All());
 
@@ -1213,7 +1210,7 @@ namespace AMLEngineExtensions
 
         public static bool Merge(string rootDocPath, IEnumerable<string> amlFilePathsToMerge, ref List<string> MergeComments)
         {
-            return Merge((CAEXDocument)null, rootDocPath, amlFilePathsToMerge, true, ref MergeComments);
+            return Merge(null, rootDocPath, amlFilePathsToMerge, true, ref MergeComments);
         }
 
         public static bool MergeAll(string rootDocPath, ref List<string> MergeComments)
@@ -1330,7 +1327,7 @@ namespace AMLEngineExtensions
                 docPaths.Add(fullPath);
             }
             // The root path is appended again at the end. That way ResolveAliases treats
-            // references back to the root as in-scope, so they end up local. The loop at line 1289
+            // references back to the root as in-scope, so they end up local. The move loop below
             // skips the root.
             docPaths.Add(rootDocPath);
 
@@ -1385,8 +1382,8 @@ namespace AMLEngineExtensions
                                 ieReference.Element.Node.ParentNode.ReplaceChild(imported, ieReference.Element.Node);
                                 changed = true;
                                 // IDs of imported elements whose own RefBaseSystemUnitPath is
-                                // missing or holds no ID are recorded. Lines 1297 and 1249 use
-                                // them to avoid placing these elements a second time.
+                                // missing or holds no ID are recorded. The check above and the
+                                // move loop below use them to avoid placing these elements a second time.
                                 if (referencedIE.RefBaseSystemUnitPath != null && (!referencedIE.RefBaseSystemUnitPath.Exists() || GetIDFromReference(referencedIE.RefBaseSystemUnitPath.Value) == ""))
                                 {
                                     foreach (InternalElementType ie in referencedIE.GetAllInternalElements())
@@ -1932,7 +1929,7 @@ namespace AMLEngineExtensions
                 }
             }
 
-            public List<InternalElementType> InternalElementsInternalElementsInInstanceHierarchies
+            public List<InternalElementType> InternalElementsInInstanceHierarchies
             {
                 get
                 {
@@ -1943,8 +1940,8 @@ namespace AMLEngineExtensions
                             foreach (InternalElementType IE in InstHier.InternalElement)
                             {
                                 internalElementsInInstanceHierarchies.Add(IE);
-                                foreach(InternalElementType IE2 in GetInternalElements(IE))
-                                    internalElementsInInstanceHierarchies.Add(IE2);
+                                foreach(InternalElementType descendant in GetInternalElements(IE))
+                                    internalElementsInInstanceHierarchies.Add(descendant);
                             }
                     }
                     return internalElementsInInstanceHierarchies;
@@ -1958,13 +1955,13 @@ namespace AMLEngineExtensions
                     if (internalElementsInSystemUnitClassLib == null)
                     {
                         internalElementsInSystemUnitClassLib = new List<InternalElementType>();
-                        foreach (SystemUnitClassLibType InstHier in Doc.CAEXFile.SystemUnitClassLib)
-                            foreach (SystemUnitFamilyType ie in InstHier.SystemUnitClass)
-                                foreach (InternalElementType IE in ie.InternalElement)
+                        foreach (SystemUnitClassLibType sucl in Doc.CAEXFile.SystemUnitClassLib)
+                            foreach (SystemUnitFamilyType suc in sucl.SystemUnitClass)
+                                foreach (InternalElementType IE in suc.InternalElement)
                                 {
                                     internalElementsInSystemUnitClassLib.Add(IE);
-                                    foreach (InternalElementType IE2 in GetInternalElements(IE))
-                                        internalElementsInSystemUnitClassLib.Add(IE2);
+                                    foreach (InternalElementType descendant in GetInternalElements(IE))
+                                        internalElementsInSystemUnitClassLib.Add(descendant);
                                 }
                     }
                     return internalElementsInSystemUnitClassLib;
@@ -1973,13 +1970,13 @@ namespace AMLEngineExtensions
 
             private static IEnumerable<InternalElementType> GetInternalElements(InternalElementType ie)
             {
-                foreach (InternalElementType ie2 in ie.InternalElement)
+                foreach (InternalElementType child in ie.InternalElement)
                 {
                     // Depth-first: each child comes directly before its own descendants.
-                    yield return ie2;
-                    foreach (InternalElementType ie3 in GetInternalElements(ie2))
+                    yield return child;
+                    foreach (InternalElementType descendant in GetInternalElements(child))
                     {
-                        yield return ie3;
+                        yield return descendant;
                     }
                 }
             }
@@ -1993,7 +1990,7 @@ namespace AMLEngineExtensions
                         allReferences = new List<RefHolderWrapper>();
                         // Union removes elements that appear in both lists, so each element is
                         // wrapped only once.
-                        foreach (InternalElementType ie in InternalElementsInternalElementsInInstanceHierarchies.Union(InternalElementsInSystemUnitClassLib))
+                        foreach (InternalElementType ie in InternalElementsInInstanceHierarchies.Union(InternalElementsInSystemUnitClassLib))
                         {
                             allReferences.Add(new RefBaseSystemUnitPathForIE(ie));
                             foreach (SupportedRoleClassType sr in ie.SupportedRoleClass)
@@ -2050,14 +2047,14 @@ namespace AMLEngineExtensions
         {
             InternalLinkType.MemberAttribute_RefPartnerSideA sideA;
             InternalLinkType.MemberAttribute_RefPartnerSideB sideB;
-            public OneReferenceSide(InternalLinkType.MemberAttribute_RefPartnerSideA internalLink)
+            public OneReferenceSide(InternalLinkType.MemberAttribute_RefPartnerSideA side)
             {
-                this.sideA = internalLink;
+                this.sideA = side;
             }
 
-            public OneReferenceSide(InternalLinkType.MemberAttribute_RefPartnerSideB internalLink)
+            public OneReferenceSide(InternalLinkType.MemberAttribute_RefPartnerSideB side)
             {
-                this.sideB = internalLink;
+                this.sideB = side;
             }
 
             public string Value
@@ -2216,9 +2213,9 @@ namespace AMLEngineExtensions
             public bool InDoc(CAEXFileType f)
             {
                 string refV = Value;
-                string id = getEverythingWithoutAliasFromReference(refV);
+                string path = getEverythingWithoutAliasFromReference(refV);
 
-                return f.getReferencedRoleClass(id) != null;
+                return f.getReferencedRoleClass(path) != null;
             }
         }
 
@@ -2245,9 +2242,9 @@ namespace AMLEngineExtensions
             public bool InDoc(CAEXFileType f)
             {
                 string refV = Value;
-                string id = getEverythingWithoutAliasFromReference(refV);
+                string path = getEverythingWithoutAliasFromReference(refV);
 
-                return f.getReferencedRoleClass(id) != null;
+                return f.getReferencedRoleClass(path) != null;
             }
         }
 
@@ -2328,9 +2325,9 @@ namespace AMLEngineExtensions
             public bool InDoc(CAEXFileType f)
             {
                 string refV = Value;
-                string id = getEverythingWithoutAliasFromReference(refV);
+                string path = getEverythingWithoutAliasFromReference(refV);
 
-                return f.getReferencedClass(id) != null;
+                return f.getReferencedClass(path) != null;
             }
         }
 
