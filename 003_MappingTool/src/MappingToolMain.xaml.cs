@@ -38,8 +38,8 @@ namespace MappingTool {
         protected override void OnClosing(CancelEventArgs e) {
             // Keeps the quick-access ids only from RibbonButton and RibbonMenuButton items. Any
             // other item, and any item with a null id, is dropped and will not be restored.
-            var logo = new QuickAccessToolbarButtonCollection();
-            logo.AddRange(Ribbon.QuickAccessToolBar.Items.Cast<object>()
+            var quickAccessButtons = new QuickAccessToolbarButtonCollection();
+            quickAccessButtons.AddRange(Ribbon.QuickAccessToolBar.Items.Cast<object>()
                 .Select(item => new QuickAccessToolbarButton() { 
                     QuickAccessToolBarId = item is RibbonButton ? (item as RibbonButton).QuickAccessToolBarId : (item is RibbonMenuButton ? (item as RibbonMenuButton).QuickAccessToolBarId : null) })
                 .Where(qaButton => qaButton.QuickAccessToolBarId != null));
@@ -51,7 +51,7 @@ namespace MappingTool {
             Properties.Settings.Default.WindowState = this.WindowState;
             Properties.Settings.Default.RibbonIsMinimized = Ribbon.IsMinimized;
             Properties.Settings.Default.ShowQuickAccessToolBarOnTop = Ribbon.ShowQuickAccessToolBarOnTop;
-            Properties.Settings.Default.RibbonQuickAccessToolBar = XamlWriter.Save(logo);
+            Properties.Settings.Default.RibbonQuickAccessToolBar = XamlWriter.Save(quickAccessButtons);
             Properties.Settings.Default.Save();
 
             // Panes whose content is a PaneViewModel are closed so that they are left out of the
@@ -96,18 +96,18 @@ namespace MappingTool {
                 // This string is the XAML of the QuickAccessToolbarButtonCollection written in
                 // OnClosing.
                 if (!string.IsNullOrEmpty(Properties.Settings.Default.RibbonQuickAccessToolBar)) {
-                    QuickAccessToolbarButtonCollection reader_book;
+                    QuickAccessToolbarButtonCollection quickAccessButtons;
                     using (StringReader stringReader = new StringReader(Properties.Settings.Default.RibbonQuickAccessToolBar)) {
                         var reader = XmlReader.Create(stringReader);
-                        reader_book = (QuickAccessToolbarButtonCollection)XamlReader.Load(reader);
+                        quickAccessButtons = (QuickAccessToolbarButtonCollection)XamlReader.Load(reader);
                         reader.Close();
                     }
-                    if (reader_book != null) {
-                        foreach (QuickAccessToolbarButton id in reader_book) {
-                            var t = id.QuickAccessToolBarId;
+                    if (quickAccessButtons != null) {
+                        foreach (QuickAccessToolbarButton button in quickAccessButtons) {
+                            var id = button.QuickAccessToolBarId;
                             // Only application-menu items are re-added. Ids are compared as
                             // strings.
-                            foreach (var item in AppMenu.Items.OfType<RibbonMenuItem>().Where(item => item.QuickAccessToolBarId.ToString() == t.ToString())) {
+                            foreach (var item in AppMenu.Items.OfType<RibbonMenuItem>().Where(item => item.QuickAccessToolBarId.ToString() == id.ToString())) {
                                 RibbonCommands.AddToQuickAccessToolBarCommand.Execute(null, item);
                             }
                         }

@@ -11,11 +11,11 @@ namespace MappingTool.Utilities
         /// </summary>
         public static BitmapImage PackImage(string filename)
         {
-            var logo = new BitmapImage();
-            logo.BeginInit();
-            logo.UriSource = new Uri("pack://application:,,,/AutomationMLMappingTool;component/Images/" + filename);
-            logo.EndInit();
-            return logo;
+            var image = new BitmapImage();
+            image.BeginInit();
+            image.UriSource = new Uri("pack://application:,,,/AutomationMLMappingTool;component/Images/" + filename);
+            image.EndInit();
+            return image;
         }
     }
 }
