@@ -18,7 +18,6 @@ namespace MappingTool.Controls.ConvertersAndTemplateSelectors
         /// </summary>
         public override DataTemplate SelectTemplate(object item, DependencyObject container)
         {
-            LayoutContent ctnt = item as LayoutContent;
             if (item is SupportedRolesViewModel)
                 return this.SupportedRolesViewTemplate;
             else if (item is DifferentRolesViewModel)

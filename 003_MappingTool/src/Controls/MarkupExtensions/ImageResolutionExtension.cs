@@ -69,8 +69,6 @@ namespace MappingTool.Controls.MarkupExtensions
             // nearest one.
             if (frame == null) frame = decoder.Frames.OrderBy(f => f.Width).First();
 
-            var targetProperty = rootProvider.TargetProperty as DependencyProperty;
-
             return frame;
         }
 
