@@ -126,7 +126,7 @@ namespace MappingTool.AutomationML.Extensions
                 {
                     // Records PathDiff on the shared entry and returns everything accumulated for
                     // the pair so far.
-                    CaexComparedObjects[tupleKey] = CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.PathDiff;
+                    CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.PathDiff;
                     return CaexComparedObjects[tupleKey];
                 }
                 else
@@ -149,43 +149,43 @@ namespace MappingTool.AutomationML.Extensions
             var tupleKey = BeginCompare(roleClass, compareWith);
 
             if (roleClass.CaexEquals(compareWith, UseDictionary).HasFlag(CaexObjectComparerResult.PathDiff))
-                CaexComparedObjects[tupleKey] = CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.RoleClassDiff;
+                CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.RoleClassDiff;
 
             // Both AttributeDiff and AttributeCountDiff mark the role class. InterfaceEquals
             // reacts to AttributeDiff only.
             var attributesDiffernece = roleClass.AttributesEquals(compareWith, UseDictionary);
             if (attributesDiffernece.HasFlag(CaexObjectComparerResult.AttributeDiff) || attributesDiffernece.HasFlag(CaexObjectComparerResult.AttributeCountDiff))
-                CaexComparedObjects[tupleKey] = CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.RoleClassDiff;
+                CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.RoleClassDiff;
 
             //check if both has an external interface or dosn't have
-            if (((RoleClassType)roleClass).ExternalInterface.Exists != ((RoleClassType)compareWith).ExternalInterface.Exists)
+            if (roleClass.ExternalInterface.Exists != compareWith.ExternalInterface.Exists)
             {
                 // The left side has external interfaces and the right has none, or the other way
                 // round.
-                CaexComparedObjects[tupleKey] = CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.InterfaceCountDiff;
-                CaexComparedObjects[tupleKey] = CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.RoleClassDiff;
+                CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.InterfaceCountDiff;
+                CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.RoleClassDiff;
             }
             //if both exist we do extra checks
-            else if (((RoleClassType)roleClass).ExternalInterface.Exists)
+            else if (roleClass.ExternalInterface.Exists)
             {
                 //check if the count is equal
-                if (((RoleClassType)roleClass).ExternalInterface.Count != ((RoleClassType)compareWith).ExternalInterface.Count)
+                if (roleClass.ExternalInterface.Count != compareWith.ExternalInterface.Count)
                 {
                     // Counts differ. The per-name loop below still runs over the left side's
                     // interfaces.
-                    CaexComparedObjects[tupleKey] = CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.InterfaceCountDiff;
-                    CaexComparedObjects[tupleKey] = CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.RoleClassDiff;
+                    CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.InterfaceCountDiff;
+                    CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.RoleClassDiff;
                 }
 
-                foreach (InterfaceClassType caexObj in ((RoleClassType)roleClass).ExternalInterface)
+                foreach (InterfaceClassType caexObj in roleClass.ExternalInterface)
                 {
                     // Interfaces are paired by name. A left interface with no namesake on the
                     // right is skipped, and right-only interfaces are never visited, so only the
                     // count check can reveal them.
-                    var foundCaexObj = ((RoleClassType)compareWith).ExternalInterface.FindCaexObjectByName(caexObj.Name()) as InterfaceClassType;
+                    var foundCaexObj = compareWith.ExternalInterface.FindCaexObjectByName(caexObj.Name()) as InterfaceClassType;
                     if (foundCaexObj != null)
                         if (InterfaceEquals(caexObj, foundCaexObj, UseDictionary).HasFlag(CaexObjectComparerResult.InterfaceClassDiff))
-                            CaexComparedObjects[tupleKey] = CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.RoleClassDiff;
+                            CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.RoleClassDiff;
                 }
             }
 
@@ -204,12 +204,12 @@ namespace MappingTool.AutomationML.Extensions
             var tupleKey = BeginCompare(interfaceClass, compareWith);
 
             if (interfaceClass.CaexEquals(compareWith, UseDictionary).HasFlag(CaexObjectComparerResult.PathDiff))
-                CaexComparedObjects[tupleKey] = CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.InterfaceClassDiff;
+                CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.InterfaceClassDiff;
 
             // A difference only in attribute count sets AttributeCountDiff on this same entry but
             // does not add InterfaceClassDiff.
             if (interfaceClass.AttributesEquals(compareWith, UseDictionary).HasFlag(CaexObjectComparerResult.AttributeDiff))
-                CaexComparedObjects[tupleKey] = CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.InterfaceClassDiff;
+                CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.InterfaceClassDiff;
 
             return CaexComparedObjects[tupleKey];
         }
@@ -231,16 +231,16 @@ namespace MappingTool.AutomationML.Extensions
 
                 // The count flag alone does not set AttributeDiff.
                 if (withAttributes.getAttributeField().Count != compareWithAttributes.getAttributeField().Count)
-                    CaexComparedObjects[tupleKey] = CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.AttributeCountDiff;
+                    CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.AttributeCountDiff;
 
                 foreach (AttributeType item in withAttributes.getAttributeField())
                 {
                     // Attributes are matched by name. Left attributes without a namesake on the
                     // right are ignored, as are right-only attributes.
-                    var withAttribute2 = compareWithAttributes.GetAttribute(item.Name.Value);
-                    if (withAttribute2 != null)
-                        if (item.AttributeEquals(withAttribute2, UseDictionary).HasFlag(CaexObjectComparerResult.AttributeDiff))
-                            CaexComparedObjects[tupleKey] = CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.AttributeDiff;
+                    var matchingAttribute = compareWithAttributes.GetAttribute(item.Name.Value);
+                    if (matchingAttribute != null)
+                        if (item.AttributeEquals(matchingAttribute, UseDictionary).HasFlag(CaexObjectComparerResult.AttributeDiff))
+                            CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.AttributeDiff;
                 }
             }
             return CaexComparedObjects[tupleKey];
@@ -257,15 +257,15 @@ namespace MappingTool.AutomationML.Extensions
             var tupleKey = BeginCompare(attribute, compareWith);
 
             if (attribute.CaexEquals(compareWith, UseDictionary).HasFlag(CaexObjectComparerResult.PathDiff))
-                CaexComparedObjects[tupleKey] = CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.AttributeDiff;
+                CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.AttributeDiff;
 
             // A data type set on only one side counts as a difference. When both have one, the
             // values are compared.
             if (attribute.AttributeDataType.Exists() != compareWith.AttributeDataType.Exists() ||
                 (attribute.AttributeDataType.Exists() && attribute.AttributeDataType.Value != compareWith.AttributeDataType.Value))
                 { 
-                    CaexComparedObjects[tupleKey] = CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.AttributeDataTypeDiff;
-                    CaexComparedObjects[tupleKey] = CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.AttributeDiff;
+                    CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.AttributeDataTypeDiff;
+                    CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.AttributeDiff;
                 }
 
             // Same rule as the data type: present on one side only, or present on both with
@@ -273,8 +273,8 @@ namespace MappingTool.AutomationML.Extensions
             if (attribute.Unit.Exists() != compareWith.Unit.Exists() ||
                 (attribute.Unit.Exists() && attribute.Unit.Value != compareWith.Unit.Value))
                 {
-                    CaexComparedObjects[tupleKey] = CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.AttributeUnitDiff;
-                    CaexComparedObjects[tupleKey] = CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.AttributeDiff;
+                    CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.AttributeUnitDiff;
+                    CaexComparedObjects[tupleKey] |= CaexObjectComparerResult.AttributeDiff;
                 }
 
             // Nested attributes are compared recursively and their flags land on this attribute's
