@@ -55,9 +55,9 @@ namespace MappingTool.ViewModels {
             }
         }
 
-        private void OnNotifyPropertyChanged(String p) {
+        private void OnNotifyPropertyChanged(String propertyName) {
             if (this.PropertyChanged != null) {
-                this.PropertyChanged(this, new PropertyChangedEventArgs(p));
+                this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
     }

@@ -128,8 +128,7 @@ namespace MappingTool.ViewModels.CAEXObjectCollectionViewModels
         {
             get
             {
-                var type = typeof(T);
-                var property = type.GetProperty("DisplayName");
+                var property = typeof(T).GetProperty("DisplayName");
                 if (property != null)
                 {
                     return property.GetValue(null, null) as string;
@@ -220,12 +219,12 @@ namespace MappingTool.ViewModels.CAEXObjectCollectionViewModels
                 var elementToDelete = (T)View.CurrentItem;
                 if (!elementToDelete.Equals(default(T)))
                 {
-                    var representationModel = elementToDelete.GetCaexObject();
-                    if (representationModel != null)
+                    var caexObject = elementToDelete.GetCaexObject();
+                    if (caexObject != null)
                     {
                         // Removes the underlying CAEX object first, then the view model from the
                         // list.
-                        representationModel.Remove();
+                        caexObject.Remove();
                     }
 
                     Elements.Remove(elementToDelete);

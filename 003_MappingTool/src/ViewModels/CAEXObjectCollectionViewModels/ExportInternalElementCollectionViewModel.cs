@@ -9,8 +9,7 @@ namespace MappingTool.ViewModels.CAEXObjectCollectionViewModels
         public ExportInternalElementCollectionViewModel(ICAEXObject parent) : base(parent)
         {
             // Exported elements are grouped by the name of their role requirement.
-            var roleRequirement = new PropertyGroupDescription("RoleRequirementName");
-            GroupDescriptions.Add(roleRequirement);
+            GroupDescriptions.Add(new PropertyGroupDescription("RoleRequirementName"));
         }
 
         public string DisplayName

@@ -5,8 +5,7 @@ namespace MappingTool.ViewModels.CAEXObjectCollectionViewModels {
             : base(parent) {
             // Groups the elements by the RoleRequirementName property. The name is only a string,
             // so a rename is not caught at compile time.
-            System.Windows.Data.PropertyGroupDescription groupDescription = new System.Windows.Data.PropertyGroupDescription("RoleRequirementName");
-            this.GroupDescriptions.Add(groupDescription);
+            this.GroupDescriptions.Add(new System.Windows.Data.PropertyGroupDescription("RoleRequirementName"));
         }
 
         public string DisplayName {

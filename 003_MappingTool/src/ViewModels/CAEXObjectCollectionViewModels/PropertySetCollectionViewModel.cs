@@ -11,8 +11,7 @@ namespace MappingTool.ViewModels.CAEXObjectCollectionViewModels
         {
             // Property sets are grouped by the name of their role requirement. The string must
             // match the bound property name, or the grouping stops working.
-            var roleRequirementNameGroup = new PropertyGroupDescription("RoleRequirementName");
-            this.GroupDescriptions.Add(roleRequirementNameGroup);
+            this.GroupDescriptions.Add(new PropertyGroupDescription("RoleRequirementName"));
         }
 
         public string DisplayName

@@ -119,9 +119,9 @@ namespace MappingTool.ViewModels.CAEXObjectViewModels
                 // CAEXBasicObject types fall back to the Name() extension.
                 if (CaexObject is CAEXObject)
                 {
-                    var tmp = CaexObject as CAEXObject;
+                    var caexObject = CaexObject as CAEXObject;
 
-                    return MappingExtension.Name(tmp);
+                    return MappingExtension.Name(caexObject);
                 }
                 return CaexObject != null ? CaexObject.Name() : string.Empty;
             }
@@ -130,16 +130,16 @@ namespace MappingTool.ViewModels.CAEXObjectViewModels
                 // Only CAEXObject-based objects can be renamed; for any other T the setter does
                 // nothing.
                 if (!(CaexObject is CAEXObject)) return;
-                var tmp = CaexObject as CAEXObject;
+                var caexObject = CaexObject as CAEXObject;
                 // Assigning the name already stored raises no notification and keeps IsValid
                 // unchanged.
-                if (tmp.Name.Exists() && tmp.Name.Value == value) return;
-                tmp.Name.Value = value;
+                if (caexObject.Name.Exists() && caexObject.Name.Value == value) return;
+                caexObject.Name.Value = value;
                 // The object counts as invalid until the indexer next checks it. FullPath is also
                 // notified because the path contains the name.
                 IsValid = false;
                 OnNotifyPropertyChanged("Name");
-                OnNotifyPropertyChanged(("FullPath"));
+                OnNotifyPropertyChanged("FullPath");
             }
         }
 

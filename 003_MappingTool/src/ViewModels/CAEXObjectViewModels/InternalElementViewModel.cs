@@ -55,11 +55,11 @@ namespace MappingTool.ViewModels.CAEXObjectViewModels
                 // IDs are compared only among the direct InternalElements of the hierarchy held in
                 // LibraryCaexObject, and only when this element has an ID.
                 if (LibraryCaexObject is InstanceHierarchyType &&
-                (CaexObject as CAEXObject).ID.Exists()
+                CaexObject.ID.Exists()
                 )
                 {
                     var iEs = (LibraryCaexObject as InstanceHierarchyType).InternalElement.Cast<CAEXObject>();
-                    var count = iEs.Count((ie) => ie.ID.Exists() && ie.ID.Value == (CaexObject as CAEXObject).ID.Value);
+                    var count = iEs.Count((ie) => ie.ID.Exists() && ie.ID.Value == CaexObject.ID.Value);
                     // The count includes this element itself, so a value above one means at least
                     // one sibling shares its ID.
                     if (count > 1)

@@ -101,9 +101,9 @@ namespace MappingTool.ViewModels.CAEXObjectViewModels
             {
                 foreach (AttributeNameMappingType attributeNameMapping in mapping.AttributeNameMapping)
                 {
-                    var attr = new MappingTypeViewModel(attributeNameMapping);
-                    attr.LoadCaexToRepresentationModel();
-                    this.mappingObjectCollection.Elements.Add(attr);
+                    var mappingViewModel = new MappingTypeViewModel(attributeNameMapping);
+                    mappingViewModel.LoadCaexToRepresentationModel();
+                    this.mappingObjectCollection.Elements.Add(mappingViewModel);
                 }
             }
         }

@@ -140,7 +140,7 @@ namespace MappingTool.ViewModels.CAEXObjectViewModels
             AddedInPartner = new RoleClassCollectionViewModel(this);
             MissingInPartner = new RoleClassCollectionViewModel(this);
             ChangedInPartner = new RoleClassCollectionViewModel(this);
-            List<RoleFamilyType> expInterfacesInImport = new List<RoleFamilyType>();
+            List<RoleFamilyType> matchedOwnerClasses = new List<RoleFamilyType>();
             if (this.PartnerLibrary != null)
             {
                 // Two libraries without a version count as equal. A version on only one side
@@ -164,7 +164,7 @@ namespace MappingTool.ViewModels.CAEXObjectViewModels
                     {
                         // Records each matched owner class so the next loop can tell which local
                         // classes the partner lacks.
-                        expInterfacesInImport.Add(inOwner);
+                        matchedOwnerClasses.Add(inOwner);
                         // Only the RoleClassDiff flag counts as a change. Other flags in the
                         // result are ignored.
                         if (CaexObjectComparer.RoleClassEquals(inOwner, rc, true).HasFlag(CaexObjectComparerResult.RoleClassDiff))
@@ -175,7 +175,7 @@ namespace MappingTool.ViewModels.CAEXObjectViewModels
                 {
                     // Compares paths against every matched class, so the cost grows with both
                     // library sizes.
-                    if (!expInterfacesInImport.Any(rc1 => rc1.CAEXPath() == rc.CAEXPath()))
+                    if (!matchedOwnerClasses.Any(matched => matched.CAEXPath() == rc.CAEXPath()))
                         MissingInPartner.Elements.Add(new RoleClassViewModel(rc));
                 }
             }

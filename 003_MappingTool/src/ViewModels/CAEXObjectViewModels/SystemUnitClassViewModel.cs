@@ -412,11 +412,11 @@ namespace MappingTool.ViewModels.CAEXObjectViewModels
                 {
                     // Matching is an exact string comparison of CAEX paths. Paths with no matching
                     // system role are skipped.
-                    var sucvmRolesColl = this.TheSimulatedSystem.RolesCollection.Elements.FirstOrDefault(p => p.CaexObject.CAEXPath() == src.RefRoleClassPath.Value);
+                    var systemRole = this.TheSimulatedSystem.RolesCollection.Elements.FirstOrDefault(p => p.CaexObject.CAEXPath() == src.RefRoleClassPath.Value);
 
-                    if (sucvmRolesColl != null)
+                    if (systemRole != null)
                     {
-                        this.RolesCollection.Elements.Add(sucvmRolesColl);
+                        this.RolesCollection.Elements.Add(systemRole);
                     }
                 }
             }

@@ -400,13 +400,13 @@ namespace MappingTool.ViewModels.SystemViewModels
                     // file twice adds nothing.
                     if (
                         RoleLibsCollection.Elements.All(
-                            p => p.Name != ((CAEXObject)roleClassLib).Name.Value))
+                            p => p.Name != roleClassLib.Name.Value))
                     {
-                        var oldRoleClassLib = AmlDocumentRepresentation.CaexObject.Import_RoleClassLibHierarchy(roleClassLib);
+                        var importedRoleClassLib = AmlDocumentRepresentation.CaexObject.Import_RoleClassLibHierarchy(roleClassLib);
                         // Only libraries that the import returned are added to the view.
-                        if (oldRoleClassLib != null)
+                        if (importedRoleClassLib != null)
                         {
-                            AddRoleClassesFromRoleClassLib(oldRoleClassLib);
+                            AddRoleClassesFromRoleClassLib(importedRoleClassLib);
                         }
                     }
                 }

@@ -168,10 +168,10 @@ namespace MappingTool.ViewModels.SystemViewModels
                     }
                 }
 
-                foreach (KeyValuePair<InternalElementViewModel, List<Tuple<int, SystemUnitClassViewModel, SupportedRoleClassType>>> item2 in additionalMappingDictionary)
+                foreach (KeyValuePair<InternalElementViewModel, List<Tuple<int, SystemUnitClassViewModel, SupportedRoleClassType>>> additionalMapping in additionalMappingDictionary)
                 {
-                    InternalElementViewModel identifier = item2.Key;
-                    foreach (Tuple<int, SystemUnitClassViewModel, SupportedRoleClassType> unitTuple in item2.Value)
+                    InternalElementViewModel identifier = additionalMapping.Key;
+                    foreach (Tuple<int, SystemUnitClassViewModel, SupportedRoleClassType> unitTuple in additionalMapping.Value)
                     {
                         unitTuple.Item2.CreateInstanceFromImportedElement(identifier.CaexObject, unitTuple.Item3);
                         mappingDictionary[identifier]++;
