@@ -51,9 +51,7 @@ namespace TalviLia.MVVMFramework.ViewModel
                     OnPropertyChanged(new PropertyChangedEventArgs("Count"));
                     OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
                     // A list view takes no event of several items, so bound views are told to reset.
-                    var arg = new NotifyCollectionChangedEventArgs(System.Collections.Specialized.NotifyCollectionChangedAction.Reset);
-
-                    OnCollectionChanged(arg);
+                    OnCollectionChanged(new NotifyCollectionChangedEventArgs(System.Collections.Specialized.NotifyCollectionChangedAction.Reset));
                 }
             }
         }
@@ -81,10 +79,7 @@ namespace TalviLia.MVVMFramework.ViewModel
             OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
            
             // A list view takes no event of several items, so bound views are told to reset.
-            var arg = new NotifyCollectionChangedEventArgs(
-                NotifyCollectionChangedAction.Reset);  
-            
-            OnCollectionChanged(arg);
+            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
         }
 
         /// <summary>
